@@ -1,0 +1,41 @@
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace BelveLia.Threading
+{
+    public abstract class BaseThread
+    {
+        protected Task CurrentTask { get; set; }
+        protected CancellationTokenSource ThreadCancellationTokenSource { get; set; }
+
+        public void StartThread()
+        {
+            ThreadCancellationTokenSource = new CancellationTokenSource();
+            // The token only prevents a start, so once running the loop must check
+            // IsCancellationRequested itself. LongRunning gives the loop a dedicated thread rather
+            // than a pool one.
+            CurrentTask = new Task(() => ThreadContinousLoop(), ThreadCancellationTokenSource.Token, TaskCreationOptions.LongRunning);
+            CurrentTask.Start();
+            Common.Logger.Instance.Warn($"A thread of type \"{this.GetType().Name}\" has been started!");
+
+        }
+
+        /// <summary>
+        /// Needs a prior StartThread. It only signals, and the loop exits at its next check.
+        /// </summary>
+        public void StopThread()
+        {
+            ThreadCancellationTokenSource.Cancel();
+            Common.Logger.Instance.Warn($"A thread of type \"{this.GetType().Name}\" has been stopped!");
+        }
+
+        public void Reset()
+        {
+            StopThread();
+            StartThread();
+        }
+
+        protected abstract void ThreadContinousLoop();
+
+    }
+}

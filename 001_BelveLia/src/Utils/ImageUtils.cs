@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
+using BelveLia.Common.Entity;
+using BelveLia.Properties;
+
+namespace BelveLia.Utils
+{
+    public class ImageUtils
+    {
+        /// <summary>
+        /// Keyed by the exact URL string and never emptied. A failed download is stored as null and
+        /// is not retried.
+        /// </summary>
+        private static Dictionary<string, Image> ImagesCache = new Dictionary<string, Image>();
+
+        public static Image GetImageFromUrl(string url)
+        {
+            if (!ImagesCache.ContainsKey(url))
+                ImagesCache.Add(url, DownloadImage(url).Result);
+            return ImagesCache[url];
+        }
+
+        private static async Task<Image> DownloadImage(string url)
+        {
+            try
+            {
+                using (WebClient webClient = new WebClient())
+                {
+                    using (Stream stream = webClient.OpenRead(url))
+                    {
+                        return Image.FromStream(stream);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // Any network or decode failure returns null instead of throwing, so callers must
+                // cope with a null image.
+                return null;
+            }
+        }
+
+        public static Image GetAvatarByAccountType(BelveLiaPublicUser user)
+        {
+            // Account type matches case-insensitively. Anything other than Discord or Xbox uses
+            // the stored Base64 avatar, or the logo when there is none.
+            if (user.AccountType.ToUpper() == "DISCORD")
+            {
+                return GetImageFromUrl(user.Discord.AvatarUrl);
+            }else if (user.AccountType.ToUpper() == "XBOX")
+            {
+                return GetImageFromUrl(user.Xbox.AvatarUrl);
+            }
+            else
+            {
+                // Default
+                if (string.IsNullOrEmpty(user.BelveLia.AvatarBase64))
+                    return Resources.logo_v2_notext;
+                try
+                {
+                    Image img;
+                    // Malformed Base64 throws here and ends in the logo fallback below.
+                    byte[] bytes = Convert.FromBase64String(user.BelveLia.AvatarBase64);
+                    using (var ms = new MemoryStream(bytes)) {
+                        img = Image.FromStream(ms);
+                    }
+                    return img;
+                }
+                catch (Exception)
+                {
+                    // We should never come here but in case of...
+                    return Resources.logo_v2_notext;
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same rules as the public overload, but every account type reads Avatar: a URL for
+        /// Discord and Xbox, Base64 otherwise.
+        /// </summary>
+        public static Image GetAvatarByAccountType(BelveLiaPrivateUser user)
+        {
+            if (user.AccountType.ToUpper() == "DISCORD")
+            {
+                return GetImageFromUrl(user.Avatar);
+            }else if (user.AccountType.ToUpper() == "XBOX")
+            {
+                return GetImageFromUrl(user.Avatar);
+            }
+            else
+            {
+                // Default
+                if (string.IsNullOrEmpty(user.Avatar))
+                    return Resources.logo_v2_notext;
+                try
+                {
+                    Image img;
+                    byte[] bytes = Convert.FromBase64String(user.Avatar);
+                    using (var ms = new MemoryStream(bytes)) {
+                        img = Image.FromStream(ms);
+                    }
+                    return img;
+                }
+                catch (Exception)
+                {
+                    // We should never come here but in case of...
+                    return Resources.logo_v2_notext;
+                }
+            }
+        }
+    }
+}
