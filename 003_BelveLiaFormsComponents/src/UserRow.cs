@@ -92,14 +92,14 @@ namespace BelveLia.Forms.Components
             {
                 if (value)
                 {
-                    if (_prefs.Language == LanguageEnum.French) pctReady.BackgroundImage = Properties.Resources.ready_true_fr;
-                    else if (_prefs.Language == LanguageEnum.Español) pctReady.BackgroundImage = Properties.Resources.ready_true_es;
+                    if (_prefs.Language == LanguageEnum.Français) pctReady.BackgroundImage = Properties.Resources.ready_true_fr;
+                    else if (_prefs.Language == LanguageEnum.Española) pctReady.BackgroundImage = Properties.Resources.ready_true_es;
                     else pctReady.BackgroundImage = Properties.Resources.ready_true_en;
                 }
                 else
                 {
-                    if (_prefs.Language == LanguageEnum.French) pctReady.BackgroundImage = Properties.Resources.ready_false_fr;
-                    else if (_prefs.Language == LanguageEnum.Español) pctReady.BackgroundImage = Properties.Resources.ready_false_es;
+                    if (_prefs.Language == LanguageEnum.Français) pctReady.BackgroundImage = Properties.Resources.ready_false_fr;
+                    else if (_prefs.Language == LanguageEnum.Española) pctReady.BackgroundImage = Properties.Resources.ready_false_es;
                     else pctReady.BackgroundImage = Properties.Resources.ready_false_en;
                 }
                 // Stored last, so if the image lookup throws, the flag keeps its old value.

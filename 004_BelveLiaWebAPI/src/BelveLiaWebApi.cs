@@ -15,7 +15,11 @@ namespace BelveLia.WebAPI
 {
     public class BelveLiaWebApi
     {
-        private static String API_BASE_URL = "https://api.example/{0}/api/v2/";
+        /// <summary>
+        /// The service's address, {0} the language code; the BELVELIA_API_BASE_URL environment
+        /// variable points it elsewhere, such as at a replacement on this machine.
+        /// </summary>
+        private static String API_BASE_URL => Environment.GetEnvironmentVariable("BELVELIA_API_BASE_URL") ?? "https://api.example/{0}/api/v2/";
 
         public static Dictionary<string, Parameter> GetParameters(AppPreferences prefs)
         {

@@ -1,0 +1,148 @@
+using BelveLia.Common.Entity;
+using BelveLia.Common.Enums;
+using BelveLia.WebAPI;
+using BelveLia.WebAPI.Request;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Xunit;
+
+namespace BelveLia.Tests
+{
+    [Collection("service")]
+    public class WebApiTests
+    {
+        private readonly ServiceFixture _service;
+
+        public WebApiTests(ServiceFixture service)
+        {
+            _service = service;
+        }
+
+        [Fact]
+        public void ParametersCarryTheClientVersion()
+        {
+            var parameters = BelveLiaWebApi.GetParameters(_service.Prefs);
+            Assert.Equal("1.0.0.0", parameters["ClientVersion"].StringValue);
+        }
+
+        [Fact]
+        public void RegisterRefusesATakenEmailAndLoginChecksThePassword()
+        {
+            var account = new UserRegisterRequest { DisplayName = "Sailor", Email = "taken@example.org", Password = "secret1" };
+            Assert.True(BelveLiaWebApi.RegisterNewBelveLiaAccount(_service.Prefs, account).IsSuccess);
+            var again = BelveLiaWebApi.RegisterNewBelveLiaAccount(_service.Prefs, account);
+            Assert.False(again.IsSuccess);
+            Assert.False(string.IsNullOrEmpty(again.Message));
+
+            var login = BelveLiaWebApi.BelveLiaLogin(_service.Prefs, new BelveLiaLoginRequest { Email = "taken@example.org", Password = "secret1" });
+            Assert.True(login.IsSuccess);
+            Assert.Equal("Sailor", login.User.DisplayName);
+            Assert.Equal(BelveLiaPlanEnum.Free, login.User.Plan);
+            Assert.True(login.User.LoginToken.ExpiresIn > 0);
+            Assert.False(BelveLiaWebApi.BelveLiaLogin(_service.Prefs, new BelveLiaLoginRequest { Email = "taken@example.org", Password = "wrong" }).IsSuccess);
+        }
+
+        [Fact]
+        public void TokenLoginCountsUsesAndRefusesUnknownTokens()
+        {
+            var user = _service.NewUser("Token");
+            var first = BelveLiaWebApi.TokenLogin(_service.Prefs, new TokenLoginRequest { TokenUid = user.LoginToken.TokenUid, TokenScope = "pc" });
+            var second = BelveLiaWebApi.TokenLogin(_service.Prefs, new TokenLoginRequest { TokenUid = user.LoginToken.TokenUid, TokenScope = "pc" });
+            Assert.Equal(user.UserUid, second.User.UserUid);
+            Assert.Equal(first.User.LoginToken.Used + 1, second.User.LoginToken.Used);
+            Assert.False(BelveLiaWebApi.TokenLogin(_service.Prefs, new TokenLoginRequest { TokenUid = "nope" }).IsSuccess);
+        }
+
+        [Fact]
+        public void XboxAndDiscordLoginsFindTheSameUserAgain()
+        {
+            var xbox = new XboxLiveLoginRequest { XboxUid = "x-1", Gamertag = "Gamer" };
+            string first = BelveLiaWebApi.XboxLiveLogin(_service.Prefs, xbox).User.UserUid;
+            Assert.Equal(first, BelveLiaWebApi.XboxLiveLogin(_service.Prefs, xbox).User.UserUid);
+            var discord = new DiscordLoginRequest { Id = "d-1", Username = "Disco" };
+            var user = BelveLiaWebApi.DiscordLogin(_service.Prefs, discord).User;
+            Assert.Equal("Discord", user.AccountType);
+            Assert.Equal(user.UserUid, BelveLiaWebApi.DiscordLogin(_service.Prefs, discord).User.UserUid);
+            Assert.NotEqual(first, user.UserUid);
+        }
+
+        [Fact]
+        public void PasswordResetAnswersKnownEmailsOnly()
+        {
+            BelveLiaWebApi.RegisterNewBelveLiaAccount(_service.Prefs, new UserRegisterRequest { DisplayName = "Reset", Email = "reset@example.org", Password = "secret1" });
+            var known = BelveLiaWebApi.PasswordReset(_service.Prefs, new PasswordResetRequest { Email = "reset@example.org" });
+            Assert.True(known.IsSuccess);
+            Assert.True(known.ExpireDatetime > DateTime.Now);
+            Assert.False(BelveLiaWebApi.PasswordReset(_service.Prefs, new PasswordResetRequest { Email = "nobody@example.org" }).IsSuccess);
+        }
+
+        [Fact]
+        public void LobbyStateIsSeenInWhoIsOnlineAndCounted()
+        {
+            var a = _service.NewUser("Anne");
+            var b = _service.NewUser("Bonny");
+            Assert.True(BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = a.UserUid, LobbyUid = "public-fr" }).IsSuccess);
+            BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = b.UserUid, LobbyUid = "public-fr" });
+            BelveLiaWebApi.SetReady(_service.Prefs, new ReadyRequest { UserUid = a.UserUid, IsReady = true });
+            BelveLiaWebApi.SetPlaystylePreference(_service.Prefs, new PlaystylePreferenceRequest { UserUid = a.UserUid, PlaystylePreference = (int)PlaystylePreferenceEnum.Fishing });
+            BelveLiaWebApi.SetUserServerAndGameState(_service.Prefs, new SetUserServerAndStateRequest { UserUid = a.UserUid, GameState = SoTStateEnum.InGame, ServerIp = "20.1.2.3", ServerPort = 30100 });
+            BelveLiaWebApi.SetUserServerAndGameState(_service.Prefs, new SetUserServerAndStateRequest { UserUid = b.UserUid, GameState = SoTStateEnum.InGame, ServerIp = "20.1.2.3", ServerPort = 30100 });
+            Assert.True(BelveLiaWebApi.KeepAlive(_service.Prefs, new BaseRequest { UserUid = a.UserUid }).IsSuccess);
+
+            var online = BelveLiaWebApi.WhoIsOnline(_service.Prefs, "public-fr").Users;
+            var anne = online.Single(u => u.PublicId == a.PublicId);
+            Assert.True(anne.Ready);
+            Assert.Equal(PlaystylePreferenceEnum.Fishing, anne.PlaystylePreference);
+            Assert.Equal(SoTStateEnum.InGame, anne.GameState);
+            Assert.NotNull(anne.ServerId);
+            Assert.Equal(anne.ServerId, online.Single(u => u.PublicId == b.PublicId).ServerId);
+            Assert.Equal(2, BelveLiaWebApi.GetLobbies(_service.Prefs, new LobbiesRequest()).Lobbies.Single(l => l.LobbyUid == "public-fr").Count);
+
+            BelveLiaWebApi.GoOffline(_service.Prefs, new BaseRequest { UserUid = b.UserUid });
+            Assert.DoesNotContain(BelveLiaWebApi.WhoIsOnline(_service.Prefs, "public-fr").Users, u => u.PublicId == b.PublicId);
+        }
+
+        [Fact]
+        public void AFullLobbyRefusesTheNextUser()
+        {
+            for (int i = 0; i < 4; i++)
+                Assert.True(BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = _service.NewUser("Crew" + i).UserUid, LobbyUid = "public-small" }).IsSuccess);
+            var refused = BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = _service.NewUser("Fifth").UserUid, LobbyUid = "public-small" });
+            Assert.False(refused.IsSuccess);
+            Assert.True(refused.ShowError);
+        }
+
+        [Fact]
+        public void PrivateLobbyIsMadeJoinedByCodeAndManagedByItsOwner()
+        {
+            var owner = _service.NewUser("Owner");
+            var guest = _service.NewUser("Guest");
+            var lobby = BelveLiaWebApi.CreatePrivateLobby(_service.Prefs, new BaseRequest { UserUid = owner.UserUid }).PrivateLobby;
+            var found = BelveLiaWebApi.GetPrivateLobbyUid(_service.Prefs, new GetPrivateLobbyUidRequest { UserUid = guest.UserUid, PrivateHash = lobby.PrivateHash });
+            Assert.Equal(lobby.LobbyUid, found.PrivateLobbyUid);
+            Assert.False(BelveLiaWebApi.GetPrivateLobbyUid(_service.Prefs, new GetPrivateLobbyUidRequest { PrivateHash = "WRONG" }).IsSuccess);
+
+            var listed = BelveLiaWebApi.GetLobbies(_service.Prefs, new LobbiesRequest { PrivateLobbies = new List<string> { lobby.LobbyUid } }).Lobbies;
+            Assert.Equal("Owner", listed.Single(l => l.LobbyUid == lobby.LobbyUid).OwnerName);
+
+            var valid = BelveLiaWebApi.ValidatePrivateLobbies(_service.Prefs, new PersistentPrivateLobbiesRequest { PersistentPrivateLobbies = new List<string> { lobby.PrivateHash, "GONE" } });
+            Assert.Equal(lobby.LobbyUid, valid.ValidPrivateLobbies.Single().LobbyUid);
+
+            Assert.False(BelveLiaWebApi.ChangePrivateLobbyName(_service.Prefs, new ChangePrivateLobbyNameRequest { UserUid = guest.UserUid, LobbyUid = lobby.LobbyUid, NewName = "Mine now" }).IsSuccess);
+            Assert.Equal("The Kraken", BelveLiaWebApi.ChangePrivateLobbyName(_service.Prefs, new ChangePrivateLobbyNameRequest { UserUid = owner.UserUid, LobbyUid = lobby.LobbyUid, NewName = "The Kraken" }).PrivateLobbyName);
+
+            string newHash = BelveLiaWebApi.CreateNewPrivateHash(_service.Prefs, new LobbyRequest { UserUid = owner.UserUid, LobbyUid = lobby.LobbyUid }).PrivateLobby.PrivateHash;
+            Assert.NotEqual(lobby.PrivateHash, newHash);
+            Assert.False(BelveLiaWebApi.GetPrivateLobbyUid(_service.Prefs, new GetPrivateLobbyUidRequest { PrivateHash = lobby.PrivateHash }).IsSuccess);
+
+            var image = new ChangeLobbyImageRequest { UserUid = owner.UserUid, LobbyUid = lobby.LobbyUid, Image = new Bitmap(64, 64) };
+            Assert.False(BelveLiaWebApi.ChangePrivateLobbyImage(_service.Prefs, image).IsSuccess);
+            _service.Server.SetPlan(owner.UserUid, BelveLiaPlanEnum.Supporter);
+            Assert.True(BelveLiaWebApi.ChangePrivateLobbyImage(_service.Prefs, image).IsSuccess);
+            listed = BelveLiaWebApi.GetLobbies(_service.Prefs, new LobbiesRequest { PrivateLobbies = new List<string> { lobby.LobbyUid } }).Lobbies;
+            Assert.Equal(new Size(64, 64), listed.Single(l => l.LobbyUid == lobby.LobbyUid).LogoBase64.Size);
+        }
+    }
+}
