@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using StatusBar = BelveLia.Forms.Components.StatusBar;
 
 namespace BelveLia
 {

@@ -33,6 +33,9 @@ namespace BelveLia
 
 
 				#region Init App Preferences
+				// The log file is written in the folder the program runs from, beside config\.
+				log4net.GlobalContext.Properties["LogFolder"] = Directory.GetCurrentDirectory();
+				log4net.Config.XmlConfigurator.Configure();
 				Logger.Instance.Info("App initializing!");
 
 				// All config files are built from the current directory, not the executable's
@@ -45,13 +48,13 @@ namespace BelveLia
 					try
 					{
 						Logger.Instance.Debug(string.Format("Loading preferences file : {0}", preferencesFile));
-						// A saved PacketCapture choice is switched to Netstat in memory on every
+						// A saved VanaraUDPHelper choice is switched to NetstatUDPHelper in memory on every
 						// load. This block does not rewrite the file.
 						appPreferences = ConfigSerializer.DeserializePreferences();
-						/// Change default detection method to Netstat
-						if (appPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.PacketCapture)
+						/// Change default detection method to NetstatUDPHelper
+						if (appPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.VanaraUDPHelper)
 						{
-							appPreferences.ServerDetectionMethod = ServerDetectionMethodEnum.Netstat;
+							appPreferences.ServerDetectionMethod = ServerDetectionMethodEnum.NetstatUDPHelper;
 						}
 
 					}
@@ -71,16 +74,16 @@ namespace BelveLia
 					// "es-MX" gives Spanish, and any other culture gives English.
 					LanguageEnum lang = LanguageEnum.English;
 					if (inputLanguage.Name.ToLower().StartsWith("fr"))
-						lang = LanguageEnum.French;
+						lang = LanguageEnum.Français;
 					else if (inputLanguage.Name.ToLower().StartsWith("es"))
-						lang = LanguageEnum.Spanish;
+						lang = LanguageEnum.Española;
 
 					appPreferences = new AppPreferences()
 					{
 						Language = lang,
 						EnableSound = SwitchEnum.On,
                         UseHttps = true,
-						ServerDetectionMethod = ServerDetectionMethodEnum.Netstat,
+						ServerDetectionMethod = ServerDetectionMethodEnum.NetstatUDPHelper,
 					};
 
 					// Written right away so the next start loads this file instead of rebuilding

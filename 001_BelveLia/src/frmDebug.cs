@@ -60,10 +60,10 @@ namespace BelveLia
 				ServerDetectionMethodEnum method = (ServerDetectionMethodEnum)v;
 				cmbServerDetectionMethod.Items.Add( Enum.GetName( typeof( ServerDetectionMethodEnum ), method ) );
 			}
-			// An enum's GetHashCode is its underlying value, and items are added in value order,
-			// so this index lines up only while the enum values run 0, 1, 2 without gaps. Setting
-			// it also fires SelectedIndexChanged, which saves preferences.
-			cmbServerDetectionMethod.SelectedIndex = ApplicationPreferences.ServerDetectionMethod.GetHashCode();
+			// Items are added in value order, so an item's index is the value's position in
+			// GetValues (VanaraUDPHelper is 4 but the third item). Setting it also fires
+			// SelectedIndexChanged, which saves preferences.
+			cmbServerDetectionMethod.SelectedIndex = Array.IndexOf( Enum.GetValues( typeof( ServerDetectionMethodEnum ) ), ApplicationPreferences.ServerDetectionMethod );
 		}
 
 		#endregion
@@ -174,9 +174,9 @@ namespace BelveLia
 
 		private void cmbServerDetectionMethod_SelectedIndexChanged( object sender, EventArgs e )
 		{
-			// The index maps back to the enum under the same 0-based rule, and every change is
-			// saved at once.
-			ApplicationPreferences.ServerDetectionMethod = (ServerDetectionMethodEnum)(cmbServerDetectionMethod.SelectedIndex);
+			// The index maps back to the enum through the same position in GetValues, and every
+			// change is saved at once.
+			ApplicationPreferences.ServerDetectionMethod = (ServerDetectionMethodEnum)Enum.GetValues( typeof( ServerDetectionMethodEnum ) ).GetValue( cmbServerDetectionMethod.SelectedIndex );
 
 			ConfigSerializer.SerializePreferences( ApplicationPreferences );
 		}

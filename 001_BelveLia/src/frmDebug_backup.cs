@@ -121,11 +121,11 @@ namespace BelveLia
             if (process != null)
             {
                 List<TCPUDPConnection> udpConnections = new List<TCPUDPConnection>();
-                if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.Quicker_With_Netstat_P_Option)
+                if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.NetstatUDPHelper)
                 {
                     udpConnections = NetstatUDPHelper.GetUdpPortsOfPid(process.Id);
                 }
-                if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum._Somewhat_Slow_With_Vanara_UDPHelper)
+                if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.VanaraUDPHelper)
                 {
                     udpConnections = VanaraUDPHelper.GetUdpConnections(process.Id);
                 }

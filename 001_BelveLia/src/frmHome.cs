@@ -126,10 +126,10 @@ namespace BelveLia
                 // ShowDialog ends.
                 this.BelveLiaCurrentUser = loginResponse.User;
 
-                if(this.ApplicationPreferences.EnableSound == SwitchEnum.switchON)
+                if(this.ApplicationPreferences.EnableSound == SwitchEnum.On)
                     AudioUtils.PlayWeShallSailTogether();
 
-                this.statusBar.ShowMessage(StatusEnum.Info, Translator.GetTranslation("FrmHome.SuccesLogin.Xbox", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Information, Translator.GetTranslation("FrmHome.SuccesLogin.Xbox", this.ApplicationPreferences.Language));
                 // Thread.Sleep blocks the UI thread, so no paint messages run during it. Update
                 // forces the status bar to repaint now, or the success message would never appear
                 // before Close.
@@ -142,11 +142,11 @@ namespace BelveLia
             }
             else if(loginResponse != null)
             {
-                this.statusBar.ShowMessage(StatusEnum.Erreur, loginResponse.Message);
+                this.statusBar.ShowMessage(StatusEnum.Error, loginResponse.Message);
             }
             else
             {
-                this.statusBar.ShowMessage(StatusEnum.Erreur, Translator.GetTranslation("WebAPI.UnhandledError", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Error, Translator.GetTranslation("WebAPI.UnhandledError", this.ApplicationPreferences.Language));
             }
         }
         #endregion
@@ -177,21 +177,21 @@ namespace BelveLia
             {
                 this.BelveLiaCurrentUser = loginResponse.User;
 
-                if(this.ApplicationPreferences.EnableSound == SwitchEnum.switchON)
+                if(this.ApplicationPreferences.EnableSound == SwitchEnum.On)
                     AudioUtils.PlayWeShallSailTogether();
 
-                this.statusBar.ShowMessage(StatusEnum.Info, Translator.GetTranslation("FrmHome.SuccesLogin.Discord", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Information, Translator.GetTranslation("FrmHome.SuccesLogin.Discord", this.ApplicationPreferences.Language));
                 this.statusBar.Update();
                 Thread.Sleep(1000);
                 this.Close();
             }
             else if(loginResponse != null)
             {
-                this.statusBar.ShowMessage(StatusEnum.Erreur, loginResponse.Message);
+                this.statusBar.ShowMessage(StatusEnum.Error, loginResponse.Message);
             }
             else
             {
-                this.statusBar.ShowMessage(StatusEnum.Erreur, Translator.GetTranslation("WebAPI.UnhandledError", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Error, Translator.GetTranslation("WebAPI.UnhandledError", this.ApplicationPreferences.Language));
             }
         }
 
@@ -209,17 +209,17 @@ namespace BelveLia
             {
                 this.BelveLiaCurrentUser = fcUser;
 
-                if(this.ApplicationPreferences.EnableSound == SwitchEnum.switchON)
+                if(this.ApplicationPreferences.EnableSound == SwitchEnum.On)
                     AudioUtils.PlayWeShallSailTogether();
 
-                this.statusBar.ShowMessage(StatusEnum.Info, Translator.GetTranslation("FrmHome.SuccesLogin.BelveLia", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Information, Translator.GetTranslation("FrmHome.SuccesLogin.BelveLia", this.ApplicationPreferences.Language));
                 this.statusBar.Update();
                 Thread.Sleep(1000);
                 this.Close();
             }
             else
             {
-                this.statusBar.ShowMessage(StatusEnum.Erreur, Translator.GetTranslation("FrmHome.ErrorLogin.BelveLia", this.ApplicationPreferences.Language));
+                this.statusBar.ShowMessage(StatusEnum.Error, Translator.GetTranslation("FrmHome.ErrorLogin.BelveLia", this.ApplicationPreferences.Language));
             }
         }
 

@@ -9,7 +9,7 @@ using BelveLia.Utils;
 
 namespace BelveLia
 {
-    public partial class FrmUpgradeNotReady
+    public partial class FrmUpgradeNotReady : BorderlessFormBase
     {
         private AppPreferences ApplicationPreferences { get; set; }
         private BelveLiaPrivateUser BelveLiaUser { get; set; }

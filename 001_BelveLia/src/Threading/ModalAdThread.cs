@@ -17,7 +17,7 @@ namespace BelveLia.Threading
         /// <summary>
         /// Static, so constructing another instance replaces the form shared by all instances.
         /// </summary>
-        static FrmAds FrmAds;
+        internal static FrmAds FrmAds;
 
         int MinutesToRefresh = 30;// minutes
         public ModalAdThread(AppPreferences prefs)

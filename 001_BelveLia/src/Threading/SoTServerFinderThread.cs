@@ -15,7 +15,7 @@ namespace BelveLia.Threading
 
     /// <summary>
     /// Polls once a second for the game process and its UDP ports, and moves SoTGameStatus through
-    /// the Closed, AppOpen, MainMenu, ServerSearch and OnShip states. Only SoTGameStatus raises
+    /// the Closed, Starded, Initializing, InMainMenu and InGame states. Only SoTGameStatus raises
     /// PropertyChanged; the other properties change without notice.
     /// </summary>
     public class SoTServerFinderThread : BaseThread, INotifyPropertyChanged
@@ -39,7 +39,7 @@ namespace BelveLia.Threading
         public SoTServerFinderThread(AppPreferences prefs)
         {
             ApplicationPreferences = prefs;
-            SoTGameStatus = SoTStateEnum.Idle;
+            SoTGameStatus = SoTStateEnum.Undefined;
         }
 
         /// <summary>
@@ -70,13 +70,13 @@ namespace BelveLia.Threading
                     else
                     {
                         // The list is rebuilt on every pass. If the preference matches neither
-                        // detection method, it stays empty and the state drops to AppOpen.
+                        // detection method, it stays empty and the state drops to Starded.
                         UdpConnections = new List<TCPUDPConnection>();
-                        if(ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.Netstat)
+                        if(ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.NetstatUDPHelper)
                         {
                             UdpConnections = NetstatUDPHelper.GetUdpPortsOfPid(SotGame.Id);
                         }
-                        if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.VanaraPInvoke)
+                        if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.VanaraUDPHelper)
                         {
                             UdpConnections = VanaraUDPHelper.GetUdpConnections(SotGame.Id);
                         }
@@ -96,19 +96,19 @@ namespace BelveLia.Threading
                             LocalUdpPortMainMenu = null;
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.AppOpen;
+                            SoTGameStatus = SoTStateEnum.Starded;
                             PortsToIgnored.Clear();
                             IsInitialized = false;
                             initCount = 0;
                         }
                         else if (!IsInitialized)
                         {
-                            // The first 10 passes with UDP ports only report MainMenu. At one pass
+                            // The first 10 passes with UDP ports only report Initializing. At one pass
                             // per second, that is about 10 seconds before any port is assigned.
                             LocalUdpPortMainMenu = null;
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.MainMenu;
+                            SoTGameStatus = SoTStateEnum.Initializing;
                             PortsToIgnored.Clear();
 
                             initCount++;
@@ -118,7 +118,7 @@ namespace BelveLia.Threading
                             }
                         }
                         // we found the port lock on main menu
-                        else if (SoTGameStatus == SoTStateEnum.MainMenu && IsInitialized && LocalUdpPortMainMenu == null && PorstCountGrouped.Any(x => x.Count > 1))
+                        else if (SoTGameStatus == SoTStateEnum.Initializing && IsInitialized && LocalUdpPortMainMenu == null && PorstCountGrouped.Any(x => x.Count > 1))
                         {
                             // The first port with several entries becomes the menu port, and every
                             // single-entry port present now is ignored from here on.
@@ -189,7 +189,7 @@ namespace BelveLia.Threading
 
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.ServerSearch;
+                            SoTGameStatus = SoTStateEnum.InMainMenu;
                         }
                         else if (UdpConnections.Count > 0 && LocalUdpPortMainMenu == null)
                         {
@@ -203,7 +203,7 @@ namespace BelveLia.Threading
                                 LocalUdpPortMainMenu = PorstCountGrouped[0].Port;
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
-                                SoTGameStatus = SoTStateEnum.ServerSearch;
+                                SoTGameStatus = SoTStateEnum.InMainMenu;
                             }
                             else if (PorstCountGrouped.Count == 2 && PorstCountGrouped.Any(x => x.Count > 1))
                             {
@@ -212,13 +212,13 @@ namespace BelveLia.Threading
                                 LocalUdpPortMainMenu = PorstCountGrouped.First(x => x.Count > 1).Port;
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
-                                SoTGameStatus = SoTStateEnum.ServerSearch;
+                                SoTGameStatus = SoTStateEnum.InMainMenu;
                             }
                             else
                             {
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
-                                SoTGameStatus = SoTStateEnum.UnknownLocation;
+                                SoTGameStatus = SoTStateEnum.MainMenuNotLoaded;
                             }
 
                         }
@@ -232,14 +232,14 @@ namespace BelveLia.Threading
                             {
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
-                                SoTGameStatus = SoTStateEnum.ServerSearch;
+                                SoTGameStatus = SoTStateEnum.InMainMenu;
                             }
                             else if (potentialUdpConnections.Count == 1)
                             {
                                 // found single port, verify its a remote endpoint
                                 if (LocalEndpoint == null)
                                 {
-                                    // Sniffing runs only while no endpoint is known. Once OnShip
+                                    // Sniffing runs only while no endpoint is known. Once InGame
                                     // is reached, later passes with the same single candidate
                                     // leave everything unchanged.
                                     var firstPotential = GetLocalAndRemoteEndpoints(potentialUdpConnections);
@@ -248,13 +248,13 @@ namespace BelveLia.Threading
                                     {
                                         LocalEndpoint = valid.LocalEndpoint;
                                         RemoteSoTServerEndpoint = valid.RemoteEndpoint;
-                                        SoTGameStatus = SoTStateEnum.OnShip;
+                                        SoTGameStatus = SoTStateEnum.InGame;
                                     }
                                     else
                                     {
                                         LocalEndpoint = null;
                                         RemoteSoTServerEndpoint = null;
-                                        SoTGameStatus = SoTStateEnum.ServerSearch;
+                                        SoTGameStatus = SoTStateEnum.InMainMenu;
                                     }
                                 }
                             }
@@ -262,7 +262,7 @@ namespace BelveLia.Threading
                             {
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
-                                SoTGameStatus = SoTStateEnum.MutliplePotentialSoTPorts;
+                                SoTGameStatus = SoTStateEnum.Corrupted;
                             }
                         }
                     }

@@ -49,12 +49,12 @@ namespace BelveLia.Threading
                         LocalUdpPortMainMenu = null;
                         LocalEndpoint = null;
                         RemoteSoTServerEndpoint = null;
-                        SoTGameStatus = SoTStateEnum.SEA_OF_THIEVES_NOT_RUNNING;
+                        SoTGameStatus = SoTStateEnum.Closed;
                     }
                     else
                     {
                         var udps = new List<TCPUDPConnection>();
-                        if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.NETSTAT_NATIVE_METHOD)
+                        if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.NetstatUDPHelper)
                         {
                             // Only IPv4 local bindings are kept; with any other detection method
                             // the list stays empty and the status becomes
@@ -66,19 +66,19 @@ namespace BelveLia.Threading
                             LocalUdpPortMainMenu = null;
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.NO_UDP_PORTS_FOUND_FOR_GAME;
+                            SoTGameStatus = SoTStateEnum.Starded;
                         }
                         else if (udps.Count == 1)//main menu as only one udp port is open.
                         {
                             LocalUdpPortMainMenu = udps[0].Local.Port; LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.UDP_PORT_FOUND_IN_MAIN_MENU;
+                            SoTGameStatus = SoTStateEnum.InMainMenu;
                         }
                         else if (udps.Count == 2 && !LocalUdpPortMainMenu.HasValue)//main menu.
                         {
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.MAIN_MENU_PORTS_ALREADY_FOUND_LOOKING_FOR_SOT_SERVER;
+                            SoTGameStatus = SoTStateEnum.InMainMenu;
                         }
                         else if (udps.Count == 2 && LocalUdpPortMainMenu.HasValue)//the main menu udpPort needs to be ignored and the other checked for remote endpoint
                         {
@@ -139,7 +139,7 @@ namespace BelveLia.Threading
                                     var ip = ret.Substring(0, ret.IndexOf(":"));
                                     var port = int.Parse(ret.Substring(ret.IndexOf(":") + 1));
                                     RemoteSoTServerEndpoint = new IPEndPoint(IPAddress.Parse(ip), port);
-                                    SoTGameStatus = SoTStateEnum.EVERYTHING_FOUND_ALL_GOOD;
+                                    SoTGameStatus = SoTStateEnum.InGame;
                                 }
                                 else
                                 {
@@ -147,7 +147,7 @@ namespace BelveLia.Threading
                                     // recorded menu port is kept for the next pass.
                                     LocalEndpoint = null;
                                     RemoteSoTServerEndpoint = null;
-                                    SoTGameStatus = SoTStateEnum.UDP_PORT_FOUND_IN_MAIN_MENU;
+                                    SoTGameStatus = SoTStateEnum.InMainMenu;
                                 }
                             }
                         }
@@ -156,7 +156,7 @@ namespace BelveLia.Threading
                             // Reached when the game has more than two UDP ports.
                             LocalEndpoint = null;
                             RemoteSoTServerEndpoint = null;
-                            SoTGameStatus = SoTStateEnum.WEIRD_BEHAVIOR_FROM_SEA_OF_THIEVES;
+                            SoTGameStatus = SoTStateEnum.Corrupted;
                         }
                     }
                 }

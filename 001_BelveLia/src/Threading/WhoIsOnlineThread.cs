@@ -39,17 +39,17 @@ namespace BelveLia.Threading
             PnlRow = pnlRow;
             BelveLiaCurrentUser = user;
 
-            // Refresh interval by plan: Supporter3Months waits 2 s, Supporter6Months waits 1 s,
+            // Refresh interval by plan: Legendary waits 2 s, Supporter waits 1 s,
             // and everything else waits 5 s.
-            if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter1Month)
+            if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Free)
             {
                 SecondsToRefresh = 5;
             }
-            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter3Months)
+            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Legendary)
             {
                 SecondsToRefresh = 2;
             }
-            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter6Months)
+            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter)
             {
                 SecondsToRefresh = 1;
             }

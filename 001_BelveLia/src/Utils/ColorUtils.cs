@@ -27,11 +27,11 @@ namespace BelveLia.Utils
         /// Plans without their own colour fall back to white.
         /// </summary>
         public static Color GetColorByPlan(BelveLiaPlanEnum plan) {
-            if (plan == BelveLiaPlanEnum.FREE)
+            if (plan == BelveLiaPlanEnum.Free)
                 return FreePlanColor;
-            if (plan == BelveLiaPlanEnum.LEGENDARY)
+            if (plan == BelveLiaPlanEnum.Legendary)
                 return LegendaryPlanColor;
-            if (plan == BelveLiaPlanEnum.SUPPORTER)
+            if (plan == BelveLiaPlanEnum.Supporter)
               return SupporterPlanColor;
             return Color.White;
         }

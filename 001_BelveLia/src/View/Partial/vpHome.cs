@@ -31,7 +31,7 @@ namespace BelveLia.View.Partial
         public LanguageEnum Language
         {
             get => _language;
-            set => SetPropertyField("SoTGameStatus", ref _language, value);
+            set => SetPropertyField("Language", ref _language, value);
         }
 
         public bool NeedToClose
@@ -107,7 +107,7 @@ namespace BelveLia.View.Partial
             cmbLanguage.SelectedIndex = ApplicationPreferences.Language.GetHashCode();
             // If this changes Checked, tglPlaySound_CheckedChanged runs and writes the preferences
             // again.
-            tglPlaySound.Checked = (ApplicationPreferences.EnableSound == SwitchEnum.ON);
+            tglPlaySound.Checked = (ApplicationPreferences.EnableSound == SwitchEnum.On);
 
         }
 
@@ -237,7 +237,7 @@ namespace BelveLia.View.Partial
         private void tglPlaySound_CheckedChanged(object sender, EventArgs e)
         {
             // changed sound setting
-            ApplicationPreferences.EnableSound = ((CheckBox)sender).Checked ? SwitchEnum.ON : SwitchEnum.OFF;
+            ApplicationPreferences.EnableSound = ((CheckBox)sender).Checked ? SwitchEnum.On : SwitchEnum.Off;
 
             // Each toggle writes the preferences immediately.
             ConfigSerializer.SerializePreferences(ApplicationPreferences);

@@ -29,12 +29,12 @@ namespace BelveLia.View.Partial
             lblLobbyName.Text = user.PrivateLobby.Name;
             lblPrivateHashValue.Text = user.PrivateLobby.PrivateHash;
 
-            lblLobbyCreationDateValue.Text = user.CreationDatetime.ToString("yyy-MM-dd HH:mm:ss");
+            lblLobbyCreationDateValue.Text = user.PrivateLobby.CreationDatetime.ToString("yyy-MM-dd HH:mm:ss");
             InitFormLang();
-            // Recruit gets none of the three actions. Supporter gets rename and a new invitation
-            // code, and Legendary also gets the image change. Any other plan keeps the designer's
+            // Free gets none of the three actions. Legendary gets rename and a new invitation
+            // code, and Supporter also gets the image change. Any other plan keeps the designer's
             // button and label states.
-            if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Recruit)
+            if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Free)
             {
                 this.btnChangeImage.Enabled = false;
                 this.lblImageFeatureReserved.Visible = true;
@@ -42,7 +42,7 @@ namespace BelveLia.View.Partial
                 this.btnNewInvitationCode.Enabled = false;
                 this.lblLegendaryFeatures.Visible = true;
             }
-            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter)
+            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Legendary)
             {
                 this.btnChangeImage.Enabled = false;
                 this.lblImageFeatureReserved.Visible = true;
@@ -50,7 +50,7 @@ namespace BelveLia.View.Partial
                 this.btnNewInvitationCode.Enabled = true;
                 this.lblLegendaryFeatures.Visible = false;
             }
-            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Legendary)
+            else if (BelveLiaCurrentUser.Plan == BelveLiaPlanEnum.Supporter)
             {
                 this.btnChangeImage.Enabled = true;
                 this.lblImageFeatureReserved.Visible = false;

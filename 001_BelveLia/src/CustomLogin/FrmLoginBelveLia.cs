@@ -1,0 +1,74 @@
+using BelveLia.Common;
+using BelveLia.Common.Entity;
+using BelveLia.Forms.Components;
+using BelveLia.WebAPI;
+using BelveLia.WebAPI.Request;
+using BelveLia.WebAPI.Response;
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace BelveLia.CustomLogin
+{
+    /// <summary>
+    /// Logs in with a BelveLia account's email and password.
+    /// </summary>
+    public class FrmLoginBelveLia : FrmDialogBase
+    {
+        private PlaceholderTextbox txtEmail;
+        private PlaceholderTextbox txtPassword;
+        private LinkLabel btnReset;
+        private BelveLiaPrivateUser _user;
+
+        public FrmLoginBelveLia(AppPreferences prefs) : base(prefs)
+        {
+            titleBar.Title = Translate("FrmLoginBelveLia.Title");
+            lblHeader.Text = Translate("FrmLoginBelveLia.lblLogin");
+            txtEmail = AddTextbox("txtEmail");
+            txtEmail.TextPlaceholder = Translate("FrmRegisterNewAccount.txtEmail.TextPlaceholder");
+            txtPassword = AddTextbox("txtPassword", true);
+            txtPassword.TextPlaceholder = Translate("FrmRegisterNewAccount.txtPassword.TextPlaceholder");
+            btnReset = AddRow(new LinkLabel { Name = "btnReset", BackColor = Color.Transparent, LinkColor = Color.White, TextAlign = ContentAlignment.MiddleRight }, 20);
+            btnReset.Text = Translate("FrmLoginBelveLia.btnReset");
+            btnReset.Click += btnReset_Click;
+            btnContinue.Click += btnLogin_Click;
+            EndLayout(Translate("FrmLoginBelveLia.btnLogin"), Translate("FrmPasswordReset.btnClose"));
+        }
+
+        /// <summary>
+        /// The logged-in user, or null when the window is closed without logging in.
+        /// </summary>
+        public BelveLiaPrivateUser Login()
+        {
+            _user = null;
+            ShowDialog();
+            return _user;
+        }
+
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+            LoginResponse response = BelveLiaWebApi.BelveLiaLogin(ApplicationPreferences, new BelveLiaLoginRequest
+            {
+                Email = txtEmail.Text.Trim(),
+                Password = txtPassword.Text
+            });
+            if (response != null && response.IsSuccess && response.User != null)
+            {
+                _user = response.User;
+                ShowStatus(StatusEnum.Success, Translate("FrmLoginBelveLia.SuccesLogin"));
+                Thread.Sleep(1000);
+                Close();
+            }
+            else if (response != null)
+                ShowStatus(StatusEnum.Error, response.Message);
+            else
+                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            new FrmPasswordReset(ApplicationPreferences).ShowDialog();
+        }
+    }
+}
