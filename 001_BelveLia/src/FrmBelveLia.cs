@@ -254,9 +254,9 @@ namespace BelveLia
                 Name = "titleBar",
                 Size = new Size(988, 40)
             };
-            btnHome = new TabButtonSingle { Name = "btnHome", Dock = DockStyle.Left };
-            btnBelveLia = new TabButtonSingle { Name = "btnBelveLia", Dock = DockStyle.Left };
-            btnPrivate = new TabButtonSingle { Name = "btnPrivate", Dock = DockStyle.Left };
+            btnHome = new TabButtonSingle { Name = "btnHome", Dock = DockStyle.Left, AutoSize = false, Width = 180 };
+            btnBelveLia = new TabButtonSingle { Name = "btnBelveLia", Dock = DockStyle.Left, AutoSize = false, Width = 180 };
+            btnPrivate = new TabButtonSingle { Name = "btnPrivate", Dock = DockStyle.Left, AutoSize = false, Width = 180 };
             OnClick(btnHome, (s, e) => SelectTab(btnHome, _vpHome));
             OnClick(btnBelveLia, (s, e) => SelectTab(btnBelveLia, _vpBelveLia));
             OnClick(btnPrivate, (s, e) => SelectTab(btnPrivate, _vpPrivate));

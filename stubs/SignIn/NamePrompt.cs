@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BelveLia.SignIn
 {
-    internal class NamePrompt : Form
+    public class NamePrompt : Form
     {
         private readonly TextBox txtName = new TextBox { Name = "txtName", Location = new Point(12, 40), Width = 260 };
 

@@ -17,17 +17,32 @@ namespace BelveLia.Tests
     public class ServiceFixture : IDisposable
     {
         public LobbyServer Server { get; }
+
+        /// <summary>
+        /// The address BelveLiaWebApi is pointed at for this replacement.
+        /// </summary>
+        public string BaseUrl { get; }
         public AppPreferences Prefs { get; } = new AppPreferences { UseHttps = false };
 
         public ServiceFixture()
+        {
+            Server = Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "service-data.json"));
+            BaseUrl = Environment.GetEnvironmentVariable("BELVELIA_API_BASE_URL");
+        }
+
+        /// <summary>
+        /// Starts a replacement with this data file on a free port and points BelveLiaWebApi at it.
+        /// </summary>
+        public static LobbyServer Start(string dataFile)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Server = new LobbyServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "service-data.json"));
-            Server.Start(port);
+            var server = new LobbyServer(dataFile);
+            server.Start(port);
             Environment.SetEnvironmentVariable("BELVELIA_API_BASE_URL", $"http://127.0.0.1:{port}/{{0}}/api/v2/");
+            return server;
         }
 
         /// <summary>

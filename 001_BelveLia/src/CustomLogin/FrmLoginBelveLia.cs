@@ -18,7 +18,7 @@ namespace BelveLia.CustomLogin
     {
         private PlaceholderTextbox txtEmail;
         private PlaceholderTextbox txtPassword;
-        private LinkLabel btnReset;
+        private Button btnReset;
         private BelveLiaPrivateUser _user;
 
         public FrmLoginBelveLia(AppPreferences prefs) : base(prefs)
@@ -29,7 +29,8 @@ namespace BelveLia.CustomLogin
             txtEmail.TextPlaceholder = Translate("FrmRegisterNewAccount.txtEmail.TextPlaceholder");
             txtPassword = AddTextbox("txtPassword", true);
             txtPassword.TextPlaceholder = Translate("FrmRegisterNewAccount.txtPassword.TextPlaceholder");
-            btnReset = AddRow(new LinkLabel { Name = "btnReset", BackColor = Color.Transparent, LinkColor = Color.White, TextAlign = ContentAlignment.MiddleRight }, 20);
+            btnReset = AddRow(new Button { Name = "btnReset", FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Font = new Font("Calibri", 11.25F, FontStyle.Underline) }, 26);
+            btnReset.FlatAppearance.BorderSize = 0;
             btnReset.Text = Translate("FrmLoginBelveLia.btnReset");
             btnReset.Click += btnReset_Click;
             btnContinue.Click += btnLogin_Click;

@@ -132,6 +132,20 @@ namespace BelveLia.Threading
                                 PnlUsers.PerformLayout();
                             }));
 
+                            // Against the last view of the game server the user is on: each
+                            // other user now there and not before joined it, each one gone left it.
+                            BelveLiaPublicUser me = response.Users.FirstOrDefault(x => x.PublicId == BelveLiaCurrentUser.PublicId);
+                            List<BelveLiaPublicUser> before;
+                            if (me?.ServerId != null && OnlinePlayers.TryGetValue(me.ServerId.Value.ToString(), out before))
+                            {
+                                List<BelveLiaPublicUser> now = onlinePlayersByServer[me.ServerId.Value];
+                                foreach (var joined in now.Where(x => x.PublicId != me.PublicId && before.All(b => b.PublicId != x.PublicId)))
+                                    Notification.UserJoinedYourServer(ApplicationPreferences.Language, joined.Username);
+                                foreach (var left in before.Where(x => x.PublicId != me.PublicId && now.All(n => n.PublicId != x.PublicId)))
+                                    Notification.UserLeftYourServer(ApplicationPreferences.Language, left.Username);
+                            }
+                            OnlinePlayers = onlinePlayersByServer.ToDictionary(x => x.Key.ToString(), x => x.Value);
+
                             // Groups are ordered by player count ascending. Dock Top puts the
                             // largest group at the top, provided the dictionary enumerates in
                             // insertion order.
