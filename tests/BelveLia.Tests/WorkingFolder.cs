@@ -19,7 +19,7 @@ namespace BelveLia.Tests
             Environment.CurrentDirectory = _folder;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Environment.CurrentDirectory = _previousFolder;
             Directory.Delete(_folder, true);
