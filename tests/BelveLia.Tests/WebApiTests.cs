@@ -2,6 +2,7 @@ using BelveLia.Common.Entity;
 using BelveLia.Common.Enums;
 using BelveLia.WebAPI;
 using BelveLia.WebAPI.Request;
+using BelveLia.WebAPI.Response;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -107,11 +108,13 @@ namespace BelveLia.Tests
         [Fact]
         public void AFullLobbyRefusesTheNextUser()
         {
-            for (int i = 0; i < 4; i++)
-                Assert.True(BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = _service.NewUser("Crew" + i).UserUid, LobbyUid = "public-small" }).IsSuccess);
-            var refused = BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = _service.NewUser("Fifth").UserUid, LobbyUid = "public-small" });
-            Assert.False(refused.IsSuccess);
-            Assert.True(refused.ShowError);
+            LobbyResponse answer;
+            int joined = 0;
+            do answer = BelveLiaWebApi.SetUserLobby(_service.Prefs, new LobbyRequest { UserUid = _service.NewUser("Crew").UserUid, LobbyUid = "public-small" });
+            while (answer.IsSuccess && ++joined < 10);
+            Assert.False(answer.IsSuccess);
+            Assert.True(answer.ShowError);
+            Assert.Equal(4, BelveLiaWebApi.GetLobbies(_service.Prefs, new LobbiesRequest()).Lobbies.Single(l => l.LobbyUid == "public-small").Count);
         }
 
         [Fact]
