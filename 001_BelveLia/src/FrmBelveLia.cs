@@ -68,7 +68,6 @@ namespace BelveLia
 
             Shown += FrmBelveLia_Shown;
             FormClosing += FrmBelveLia_FormClosing;
-            KeyDown += FrmBelveLia_KeyDown;
         }
 
         protected override CreateParams CreateParams
@@ -141,15 +140,17 @@ namespace BelveLia
         /// <summary>
         /// Ctrl+D opens the debug window of the game's UDP ports.
         /// </summary>
-        private void FrmBelveLia_KeyDown(object sender, KeyEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e.Control && e.KeyCode == Keys.D && _serverFinder != null)
+            if (keyData == (Keys.Control | Keys.D) && _serverFinder != null)
             {
                 if (_frmDebug == null || _frmDebug.IsDisposed)
                     _frmDebug = new frmDebug(ApplicationPreferences, ref _serverFinder);
                 _frmDebug.Show();
                 _frmDebug.BringToFront();
+                return true;
             }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void vpHome_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -278,7 +279,6 @@ namespace BelveLia
             Controls.Add(titleBar);
             DoubleBuffered = true;
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            KeyPreview = true;
             MaximizeBox = false;
             Name = "FrmBelveLia";
             StartPosition = FormStartPosition.CenterScreen;

@@ -1,6 +1,7 @@
 using BelveLia.Common;
 using BelveLia.Common.Entity;
 using BelveLia.Common.Enums;
+using BelveLia.Forms.Components;
 using BelveLia.Runtime;
 using BelveLia.Stubs.LobbyService;
 using BelveLia.WebAPI;
@@ -103,9 +104,16 @@ namespace BelveLia.Tests
                 PrivateLobbies = { new PersistentPrivateLobby { PrivateHash = lobby.PrivateHash }, new PersistentPrivateLobby { PrivateHash = "STALE" } }
             });
 
-            var seen = Start((typeof(FrmAutoLogin), form => Ui.Click(form, "btnContinue")));
+            bool tabBack = false;
+            var seen = Start((typeof(FrmAutoLogin), form => Ui.Click(form, "btnContinue")), (typeof(FrmBelveLia), form =>
+            {
+                tabBack = Ui.WaitFor(() => form.Controls.Find("pnlTab", true).Length > 0
+                    && form.Controls.Find("pnlTab", true)[0].Controls.OfType<TabButton>().Any(t => t.Title == lobby.Name), 10);
+                form.Close();
+            }));
 
             Assert.Equal(new[] { "FrmAutoLogin", "FrmBelveLia" }, seen);
+            Assert.True(tabBack);
             var saved = Read<AutoLogin>("login.conf");
             Assert.Equal(user.LoginToken.TokenUid, saved.TokenUid);
             Assert.Equal(1, saved.NumberOfUse);
