@@ -7,7 +7,6 @@ using BelveLia.WebAPI.Response;
 using System;
 using System.Drawing;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BelveLia
@@ -93,17 +92,9 @@ namespace BelveLia
                 LobbyUid = BelveLiaUser.PrivateLobby.LobbyUid,
                 Image = _chosen
             });
-            if (response != null && response.IsSuccess)
-            {
+            if (response?.IsSuccess == true)
                 _changed = _chosen;
-                ShowStatus(StatusEnum.Success, Translate("FrmChangeLobbyImage.Success"));
-                Thread.Sleep(1000);
-                Close();
-            }
-            else if (response != null)
-                ShowStatus(StatusEnum.Error, response.Message);
-            else
-                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+            ShowOutcome(response, response?.IsSuccess == true, response?.Message, Translate("FrmChangeLobbyImage.Success"));
         }
     }
 }

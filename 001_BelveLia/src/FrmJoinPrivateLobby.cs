@@ -5,7 +5,6 @@ using BelveLia.WebAPI;
 using BelveLia.WebAPI.Request;
 using BelveLia.WebAPI.Response;
 using System;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BelveLia
@@ -51,17 +50,9 @@ namespace BelveLia
                 UserUid = BelveLiaUser.UserUid,
                 PrivateHash = code
             });
-            if (response != null && response.IsSuccess)
-            {
+            if (response?.IsSuccess == true)
                 _lobby = new PrivateLobbyInfo { PrivateLobbyUniqueID = response.PrivateLobbyUid, PrivateLobbyHash = code };
-                ShowStatus(StatusEnum.Success, string.Format(Translate("FrmJoinPrivateLobby.joining"), response.PrivateLobbyName));
-                Thread.Sleep(1000);
-                Close();
-            }
-            else if (response != null)
-                ShowStatus(StatusEnum.Error, response.Message);
-            else
-                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+            ShowOutcome(response, response?.IsSuccess == true, response?.Message, string.Format(Translate("FrmJoinPrivateLobby.joining"), response?.PrivateLobbyName));
         }
     }
 }

@@ -6,7 +6,6 @@ using BelveLia.WebAPI.Request;
 using BelveLia.WebAPI.Response;
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BelveLia.CustomLogin
@@ -54,17 +53,9 @@ namespace BelveLia.CustomLogin
                 Email = txtEmail.Text.Trim(),
                 Password = txtPassword.Text
             });
-            if (response != null && response.IsSuccess && response.User != null)
-            {
+            if (response?.IsSuccess == true)
                 _user = response.User;
-                ShowStatus(StatusEnum.Success, Translate("FrmLoginBelveLia.SuccesLogin"));
-                Thread.Sleep(1000);
-                Close();
-            }
-            else if (response != null)
-                ShowStatus(StatusEnum.Error, response.Message);
-            else
-                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+            ShowOutcome(response, response?.IsSuccess == true, response?.Message, Translate("FrmLoginBelveLia.SuccesLogin"));
         }
 
         private void btnReset_Click(object sender, EventArgs e)

@@ -32,15 +32,13 @@ namespace BelveLia.CustomLogin
         {
             lblExpire.Text = string.Empty;
             PasswordResetResponse response = BelveLiaWebApi.PasswordReset(ApplicationPreferences, new PasswordResetRequest { Email = txtEmail.Text.Trim() });
-            if (response != null && response.IsSuccess)
+            if (response?.IsSuccess == true)
             {
                 ShowStatus(StatusEnum.Success, Translate("FrmPasswordReset.SuccesReset"));
                 lblExpire.Text = string.Format(Translate("FrmPasswordReset.lblExpire"), response.ExpireDatetime?.ToString("yyyy-MM-dd HH:mm"));
             }
-            else if (response != null)
-                ShowStatus(StatusEnum.Error, response.Message);
             else
-                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+                ShowOutcome(response, false, response?.Message, null);
         }
     }
 }

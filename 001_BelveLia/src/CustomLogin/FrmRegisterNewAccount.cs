@@ -5,7 +5,6 @@ using BelveLia.WebAPI.Request;
 using BelveLia.WebAPI.Response;
 using System;
 using System.Net.Mail;
-using System.Threading;
 
 namespace BelveLia.CustomLogin
 {
@@ -73,16 +72,7 @@ namespace BelveLia.CustomLogin
                 Email = txtEmail.Text.Trim(),
                 Password = txtPassword.Text
             });
-            if (response != null && response.IsSuccess)
-            {
-                ShowStatus(StatusEnum.Success, Translate("FrmRegisterNewAccount.Success"));
-                Thread.Sleep(1000);
-                Close();
-            }
-            else if (response != null)
-                ShowStatus(StatusEnum.Error, response.Message);
-            else
-                ShowStatus(StatusEnum.Error, Translate("WebAPI.UnhandledError"));
+            ShowOutcome(response, response?.IsSuccess == true, response?.Message, Translate("FrmRegisterNewAccount.Success"));
         }
     }
 }
