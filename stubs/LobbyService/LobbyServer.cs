@@ -45,7 +45,6 @@ namespace BelveLia.Stubs.LobbyService
         private readonly List<Account> _accounts = new List<Account>();
         private readonly Dictionary<string, Token> _tokens = new Dictionary<string, Token>();
         private readonly Dictionary<string, int> _serverIds = new Dictionary<string, int>();
-        private readonly Dictionary<string, DateTime> _passwordResets = new Dictionary<string, DateTime>();
         private readonly Random _random = new Random();
         private HttpListener _listener;
 
@@ -197,9 +196,7 @@ namespace BelveLia.Stubs.LobbyService
         {
             if (!_accounts.Any(a => string.Equals(a.Email, request.Email, StringComparison.OrdinalIgnoreCase)))
                 return new PasswordResetResponse { IsSuccess = false, Message = "No account uses this email." };
-            DateTime expires = DateTime.Now.AddHours(1);
-            _passwordResets[request.Email.ToLowerInvariant()] = expires;
-            return new PasswordResetResponse { IsSuccess = true, ExpireDatetime = expires };
+            return new PasswordResetResponse { IsSuccess = true, ExpireDatetime = DateTime.Now.AddHours(1) };
         }
 
         private LoginResponse LoggedIn(Account account, Token token)

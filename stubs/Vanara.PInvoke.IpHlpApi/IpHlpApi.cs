@@ -29,8 +29,6 @@ namespace Vanara.PInvoke
         {
             internal List<MIB_UDPROW_OWNER_PID> Rows = new List<MIB_UDPROW_OWNER_PID>();
 
-            public uint dwNumEntries => (uint)Rows.Count;
-
             public IEnumerator<MIB_UDPROW_OWNER_PID> GetEnumerator() => Rows.GetEnumerator();
 
             IEnumerator IEnumerable.GetEnumerator() => Rows.GetEnumerator();
