@@ -61,7 +61,7 @@ namespace BelveLia.WebAPI
         public static BaseResponse RegisterNewBelveLiaAccount(AppPreferences prefs, UserRegisterRequest userInfo)
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
-            if (!prefs.UseHttps) baseUrl = baseUrl.Replace("https://", "http://");
+            // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
             string apiUrl = "users/register/belveliaaccount";
 
             HttpClientHandler handler = new HttpClientHandler();
@@ -127,7 +127,7 @@ namespace BelveLia.WebAPI
         public static LoginResponse BelveLiaLogin(AppPreferences prefs, BelveLiaLoginRequest loginRequest)
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
-            if (!prefs.UseHttps) baseUrl = baseUrl.Replace("https://", "http://");
+            // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
             string apiUrl = "users/login/belvelia";
 
             HttpClientHandler handler = new HttpClientHandler();
@@ -163,7 +163,7 @@ namespace BelveLia.WebAPI
         public static LoginResponse XboxLiveLogin(AppPreferences prefs, XboxLiveLoginRequest loginRequest)
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
-            if (!prefs.UseHttps) baseUrl = baseUrl.Replace("https://", "http://");
+            // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
             string apiUrl = "users/login/xbox";
 
             HttpClientHandler handler = new HttpClientHandler();
@@ -199,7 +199,7 @@ namespace BelveLia.WebAPI
         public static LoginResponse DiscordLogin(AppPreferences prefs, DiscordLoginRequest loginRequest)
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
-            if (!prefs.UseHttps) baseUrl = baseUrl.Replace("https://", "http://");
+            // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
             string apiUrl = "users/login/discord";
 
             HttpClientHandler handler = new HttpClientHandler();
@@ -235,7 +235,7 @@ namespace BelveLia.WebAPI
         public static LoginResponse TokenLogin(AppPreferences prefs, TokenLoginRequest loginRequest)
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
-            if (!prefs.UseHttps) baseUrl = baseUrl.Replace("https://", "http://");
+            // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
                 string apiUrl = "users/login/byToken";
 
             HttpClientHandler handler = new HttpClientHandler();

@@ -1,3 +1,4 @@
+using BelveLia.Common;
 using BelveLia.Common.Entity;
 using BelveLia.Common.Enums;
 using BelveLia.WebAPI;
@@ -7,6 +8,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace BelveLia.Tests
@@ -43,6 +47,39 @@ namespace BelveLia.Tests
             Assert.Equal(BelveLiaPlanEnum.Free, login.User.Plan);
             Assert.True(login.User.LoginToken.ExpiresIn > 0);
             Assert.False(BelveLiaWebApi.BelveLiaLogin(_service.Prefs, new BelveLiaLoginRequest { Email = "taken@example.org", Password = "wrong" }).IsSuccess);
+        }
+
+        /// <summary>
+        /// The first byte a call sends to the service's https address, with the HTTPS preference off.
+        /// </summary>
+        private static int FirstByteSent(Action<AppPreferences> call)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string saved = Environment.GetEnvironmentVariable("BELVELIA_API_BASE_URL");
+            Environment.SetEnvironmentVariable("BELVELIA_API_BASE_URL", $"https://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/{{0}}/api/v2/");
+            try
+            {
+                Task.Run(() => call(new AppPreferences { UseHttps = false }));
+                using (var client = listener.AcceptTcpClient())
+                    return client.GetStream().ReadByte();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BELVELIA_API_BASE_URL", saved);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void PasswordsAndLogInTokensGoOverHttpsWithThePreferenceOff()
+        {
+            // 0x16 opens a TLS handshake; plain HTTP would begin with the method's letters.
+            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.RegisterNewBelveLiaAccount(p, new UserRegisterRequest { DisplayName = "Sailor", Email = "sailor@example.org", Password = "secret1" })));
+            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.BelveLiaLogin(p, new BelveLiaLoginRequest { Email = "sailor@example.org", Password = "secret1" })));
+            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.XboxLiveLogin(p, new XboxLiveLoginRequest { XboxUid = "1", JsonToken = "{}" })));
+            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.DiscordLogin(p, new DiscordLoginRequest { Id = "1", JsonToken = "{}" })));
+            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.TokenLogin(p, new TokenLoginRequest { TokenUid = "t", TokenScope = "s" })));
         }
 
         [Fact]
