@@ -10,6 +10,7 @@ using BelveLia.WebAPI.Request;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -177,6 +178,43 @@ namespace BelveLia.Tests
             log.AddRange(Ui.TakeLog());
             Assert.Single(log, m => m.Contains(joined));
             Assert.Single(log, m => m.Contains(left));
+        }
+
+        /// <summary>
+        /// Counts its loops that are running; while Open is shut, each loop waits before its next check.
+        /// </summary>
+        private class CountingThread : BaseThread
+        {
+            public int Running;
+            public readonly ManualResetEventSlim Open = new ManualResetEventSlim(true);
+
+            protected override void ThreadContinousLoop()
+            {
+                Interlocked.Increment(ref Running);
+                while (!ThreadCancellationTokenSource.Token.IsCancellationRequested)
+                {
+                    Thread.Sleep(20);
+                    Open.Wait();
+                }
+                Interlocked.Decrement(ref Running);
+            }
+        }
+
+        [Fact]
+        public void ResetLeavesOneLoopThatStopStops()
+        {
+            var thread = new CountingThread();
+            thread.StartThread();
+            Assert.True(Ui.WaitFor(() => thread.Running == 1, 5));
+            // The old loop's next check comes after Reset has put the new source in place.
+            thread.Open.Reset();
+            Ui.WaitFor(() => false, 1);
+            thread.Reset();
+            thread.Open.Set();
+            Ui.WaitFor(() => false, 1);
+            Assert.Equal(1, thread.Running);
+            thread.StopThread();
+            Assert.True(Ui.WaitFor(() => thread.Running == 0, 5));
         }
     }
 }

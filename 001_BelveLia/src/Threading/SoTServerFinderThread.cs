@@ -141,7 +141,7 @@ namespace BelveLia.Threading
                                 }
                                 else
                                 {
-                                    for (int i = 1; i < PortsToIgnored.Count - 1; i++)
+                                    for (int i = 1; i < PortsToIgnored.Count; i++)
                                     {
                                         if (PortsToIgnored[i] - previous > 1)
                                         {
