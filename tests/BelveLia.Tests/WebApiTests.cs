@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -50,9 +51,10 @@ namespace BelveLia.Tests
         }
 
         /// <summary>
-        /// The first byte a call sends to the service's https address, with the HTTPS preference off.
+        /// The first byte a call to this path sends to the service's https address, with the HTTPS
+        /// preference off.
         /// </summary>
-        private static int FirstByteSent(Action<AppPreferences> call)
+        private static int FirstByteSent(string path, Action<AppPreferences> call)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -61,8 +63,16 @@ namespace BelveLia.Tests
             try
             {
                 Task.Run(() => call(new AppPreferences { UseHttps = false }));
-                using (var client = listener.AcceptTcpClient())
-                    return client.GetStream().ReadByte();
+                while (true)
+                    using (var client = listener.AcceptTcpClient())
+                    {
+                        // Pollers that earlier tests left running may call here too; a plain
+                        // request counts only when it asks for this call's path.
+                        var stream = client.GetStream();
+                        int first = stream.ReadByte();
+                        if (first == 0x16 || new StreamReader(stream).ReadLine().Contains(path))
+                            return first;
+                    }
             }
             finally
             {
@@ -75,11 +85,11 @@ namespace BelveLia.Tests
         public void PasswordsAndLogInTokensGoOverHttpsWithThePreferenceOff()
         {
             // 0x16 opens a TLS handshake; plain HTTP would begin with the method's letters.
-            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.RegisterNewBelveLiaAccount(p, new UserRegisterRequest { DisplayName = "Sailor", Email = "sailor@example.org", Password = "secret1" })));
-            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.BelveLiaLogin(p, new BelveLiaLoginRequest { Email = "sailor@example.org", Password = "secret1" })));
-            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.XboxLiveLogin(p, new XboxLiveLoginRequest { XboxUid = "1", JsonToken = "{}" })));
-            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.DiscordLogin(p, new DiscordLoginRequest { Id = "1", JsonToken = "{}" })));
-            Assert.Equal(0x16, FirstByteSent(p => BelveLiaWebApi.TokenLogin(p, new TokenLoginRequest { TokenUid = "t", TokenScope = "s" })));
+            Assert.Equal(0x16, FirstByteSent("users/register/belveliaaccount", p => BelveLiaWebApi.RegisterNewBelveLiaAccount(p, new UserRegisterRequest { DisplayName = "Sailor", Email = "sailor@example.org", Password = "secret1" })));
+            Assert.Equal(0x16, FirstByteSent("users/login/belvelia", p => BelveLiaWebApi.BelveLiaLogin(p, new BelveLiaLoginRequest { Email = "sailor@example.org", Password = "secret1" })));
+            Assert.Equal(0x16, FirstByteSent("users/login/xbox", p => BelveLiaWebApi.XboxLiveLogin(p, new XboxLiveLoginRequest { XboxUid = "1", JsonToken = "{}" })));
+            Assert.Equal(0x16, FirstByteSent("users/login/discord", p => BelveLiaWebApi.DiscordLogin(p, new DiscordLoginRequest { Id = "1", JsonToken = "{}" })));
+            Assert.Equal(0x16, FirstByteSent("users/login/byToken", p => BelveLiaWebApi.TokenLogin(p, new TokenLoginRequest { TokenUid = "t", TokenScope = "s" })));
         }
 
         [Fact]
