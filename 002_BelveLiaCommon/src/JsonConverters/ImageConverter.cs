@@ -19,10 +19,9 @@ namespace BelveLia.Common.JsonConverters
             if (string.IsNullOrEmpty(imageData))
                 return Resources.logo_v2_notext;
 
-            using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(imageData)))
-            {
-                return Image.FromStream(stream);
-            }
+            // GDI+ reads from the stream for as long as the image lives, so it is left open.
+            MemoryStream stream = new MemoryStream(Convert.FromBase64String(imageData));
+            return Image.FromStream(stream);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
