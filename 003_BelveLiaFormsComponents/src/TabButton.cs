@@ -97,7 +97,8 @@ namespace BelveLia.Forms.Components
             }
             // The close mark has its own red hover highlight instead.
             btnCloseTab.MouseEnter += new EventHandler((s, e) => btnCloseTab.BackColor = Color.Red);
-            btnCloseTab.MouseLeave += new EventHandler((s, e) => btnCloseTab.BackColor = _transparent);
+            // Leaving the tab through the close mark ends the tab's hover too.
+            btnCloseTab.MouseLeave += new EventHandler((s, e) => { btnCloseTab.BackColor = _transparent; OnMouseLeave(e); });
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace BelveLia.Commun.Translate
             _langDict.Add("FrmRegisterNewAccount.Error.DisplayNameEmpty", new Dictionary<LanguageEnum, string>());
             _langDict["FrmRegisterNewAccount.Error.DisplayNameEmpty"].Add(LanguageEnum.English, "The display name field cannot be empty!");
             _langDict["FrmRegisterNewAccount.Error.DisplayNameEmpty"].Add(LanguageEnum.Français, "Le champs nom d'affichage ne peut être vide!");
-            _langDict["FrmRegisterNewAccount.Error.DisplayNameEmpty"].Add(LanguageEnum.Española, "Le champs nom d'affichage ne peut être vide!");
+            _langDict["FrmRegisterNewAccount.Error.DisplayNameEmpty"].Add(LanguageEnum.Española, "¡El campo del nombre para mostrar no puede estar vacío!");
             _langDict.Add("FrmRegisterNewAccount.Error.DisplayNameTooShort", new Dictionary<LanguageEnum, string>());
             _langDict["FrmRegisterNewAccount.Error.DisplayNameTooShort"].Add(LanguageEnum.English, "The display name field must be 6 or more in length!");
             _langDict["FrmRegisterNewAccount.Error.DisplayNameTooShort"].Add(LanguageEnum.Français, "Le champs nom d'affichage doit être de longueur 6 et plus!");
@@ -710,7 +710,7 @@ namespace BelveLia.Commun.Translate
             _langDict.Add("FrmUpgradeNotReady.title", new Dictionary<LanguageEnum, string>());
             _langDict["FrmUpgradeNotReady.title"].Add(LanguageEnum.English, "BelveLia - Subscription to a plan");
             _langDict["FrmUpgradeNotReady.title"].Add(LanguageEnum.Français, "BelveLia - Abonnement à un plan");
-            _langDict["FrmUpgradeNotReady.title"].Add(LanguageEnum.Española, "BelveLia - Cambiar el nombre de su lobby");
+            _langDict["FrmUpgradeNotReady.title"].Add(LanguageEnum.Española, "BelveLia - Suscripción a un plan");
             _langDict.Add("FrmUpgradeNotReady.lblHeader.legendary", new Dictionary<LanguageEnum, string>());
             _langDict["FrmUpgradeNotReady.lblHeader.legendary"].Add(LanguageEnum.English, "Legendary pirate plan");
             _langDict["FrmUpgradeNotReady.lblHeader.legendary"].Add(LanguageEnum.Français, "Plan pirate légendaire");
