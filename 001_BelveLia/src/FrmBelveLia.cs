@@ -62,6 +62,7 @@ namespace BelveLia
             ShowPrivateView();
 
             _lobbiesThread = new LobbiesThread(prefs, user, null);
+            _lobbiesThread.UserRegisteredPrivateLobby.AddRange(persistentPrivateLobbies.PrivateLobbies.Select(l => l.LobbyUid));
             _lobbiesThread.StartThread();
             _keepAliveThread = new KeepAliveThread(prefs, user, null);
             _keepAliveThread.StartThread();
@@ -92,17 +93,14 @@ namespace BelveLia
 
         private void FrmBelveLia_Shown(object sender, EventArgs e)
         {
-            // vpBelveLia reads the first lobby list in its constructor, and queues the tabs of
-            // private lobbies on its own handle, so it is built from the public list once this
-            // window shows; the saved private lobbies join the list after.
+            // vpBelveLia reads the first lobby list in its constructor, so it is built once this
+            // window shows and that list has come.
             for (int i = 0; i < 100 && _lobbiesThread.Lobbies == null; i++)
                 Thread.Sleep(100);
             if (_lobbiesThread.Lobbies != null && _lobbiesThread.Lobbies.Count > 0)
             {
                 _vpBelveLia = new vpBelveLia(ApplicationPreferences, ref BelveLiaCurrentUser, ref _lobbiesThread, PersistentPrivateLobbies) { Dock = DockStyle.Fill };
                 pnlContent.Controls.Add(_vpBelveLia);
-                _lobbiesThread.UserRegisteredPrivateLobby.AddRange(PersistentPrivateLobbies.PrivateLobbies.Select(l => l.LobbyUid));
-                _lobbiesThread.Reset();
             }
             SelectTab(btnHome, _vpHome);
 

@@ -152,6 +152,13 @@ namespace BelveLia.View.Partial
         }
         private void RefreshTabs()
         {
+            // The lobby thread calls this from its worker, so the tabs and Tabs are handled on the
+            // UI thread.
+            if (pnlTab.InvokeRequired)
+            {
+                pnlTab.BeginInvoke(new Action(RefreshTabs));
+                return;
+            }
             try
             {
                 // A lower child index docks later. Adding lobbies in reverse gives Lobbies[0] the
@@ -197,10 +204,11 @@ namespace BelveLia.View.Partial
                         }
                         else
                         {
-                            // Private tabs are queued to the UI thread. The Tabs entry above is
-                            // added at once, so a repeat call in the same pass only updates the
-                            // count.
-                            pnlTab.BeginInvoke(new Action(() =>
+                            // Private tabs are queued on the panel once it has a handle, and
+                            // added at once before (from the constructor). The Tabs entry above
+                            // is added at once, so a repeat call in the same pass only updates
+                            // the count.
+                            Action addPrivateTab = new Action(() =>
                             {
                                 btn.IsClosable = true;
                                 this.pnlTab.Controls.Add(btn);
@@ -209,7 +217,11 @@ namespace BelveLia.View.Partial
                                 // right of the public ones.
                                 this.pnlTab.Controls.SetChildIndex(btn, 2);
                                 pnlTab.HorizontalScroll.Maximum += btn.Width;
-                            }));
+                            });
+                            if (pnlTab.IsHandleCreated)
+                                pnlTab.BeginInvoke(addPrivateTab);
+                            else
+                                addPrivateTab();
                         }
                     }
                     else
