@@ -7,8 +7,11 @@ using BelveLia.Threading;
 using BelveLia.View.Partial;
 using BelveLia.WebAPI;
 using BelveLia.WebAPI.Request;
+using BelveLia.Stubs.LobbyService;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,6 +95,32 @@ namespace BelveLia.Tests
             var crew = rows.Controls.OfType<TableRow>().SelectMany(r => r.Controls.Find("pnlUserList", true)[0].Controls.OfType<TableRowUser>()).Select(u => u.RowUsername);
             Assert.Contains("Anne", crew);
             Assert.Contains("Bonny", crew);
+
+            // Each refresh builds new rows and disposes the old ones.
+            Control oldPlayer = OnlineUsers.Controls[0], oldServer = rows.Controls[0];
+            Assert.True(Ui.WaitFor(() => oldPlayer.IsDisposed && oldServer.IsDisposed, 8));
+        }
+
+        [Fact]
+        public void APublicLobbyThatAppearsInALaterFetchGetsItsTab()
+        {
+            OpenTab("Watcher");
+            var data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "service-data.json")));
+            ((JArray)data["PublicLobbies"]).Add(new JObject { ["luid"] = "public-new", ["name"] = "New crew", ["lobby_type"] = "Public", ["max_users"] = 0 });
+            File.WriteAllText("more-lobbies.json", data.ToString());
+            LobbyServer more = ServiceFixture.Start(Path.GetFullPath("more-lobbies.json"));
+            try
+            {
+                _lobbies.Reset();
+                Assert.True(Ui.WaitFor(() => TabOf("New crew") != null, 8));
+                // Its window belongs to the UI thread, not to the lobby thread's worker.
+                Assert.False(TabOf("New crew").InvokeRequired);
+            }
+            finally
+            {
+                more.Stop();
+                Environment.SetEnvironmentVariable("BELVELIA_API_BASE_URL", _service.BaseUrl);
+            }
         }
 
         [Fact]

@@ -126,7 +126,10 @@ namespace BelveLia.Threading
                                 // the new content may be shorter and the old value could exceed
                                 // Maximum.
                                 int userScroll = PnlUsers.VerticalScroll.Value;
-                                PnlUsers.Controls.Clear();
+                                // Disposing each old row also takes it off the panel and frees
+                                // its window handles.
+                                while (PnlUsers.Controls.Count > 0)
+                                    PnlUsers.Controls[0].Dispose();
                                 PnlUsers.Controls.AddRange(userRows.ToArray());
                                 PnlUsers.VerticalScroll.Value = userScroll > PnlUsers.VerticalScroll.Maximum ? PnlUsers.VerticalScroll.Maximum : userScroll;
                                 PnlUsers.PerformLayout();
@@ -208,7 +211,8 @@ namespace BelveLia.Threading
                             PnlRow.BeginInvoke(new Action(() =>
                             {
                                 int rowScroll = PnlRow.VerticalScroll.Value;
-                                PnlRow.Controls.Clear();
+                                while (PnlRow.Controls.Count > 0)
+                                    PnlRow.Controls[0].Dispose();
                                 PnlRow.Controls.AddRange(serverRows.ToArray());
                                 PnlRow.VerticalScroll.Value = rowScroll > PnlRow.VerticalScroll.Maximum ? PnlRow.VerticalScroll.Maximum : rowScroll;
                                 PnlRow.PerformLayout();
