@@ -32,7 +32,11 @@ namespace BelveLia.Utils
                 {
                     using (Stream stream = webClient.OpenRead(url))
                     {
-                        return Image.FromStream(stream);
+                        // GDI+ reads from the stream for as long as the image lives, so the image
+                        // gets a copy that stays open instead of the network stream.
+                        MemoryStream copy = new MemoryStream();
+                        stream.CopyTo(copy);
+                        return Image.FromStream(copy);
                     }
                 }
             }
@@ -65,9 +69,9 @@ namespace BelveLia.Utils
                     Image img;
                     // Malformed Base64 throws here and ends in the logo fallback below.
                     byte[] bytes = Convert.FromBase64String(user.BelveLia.AvatarBase64);
-                    using (var ms = new MemoryStream(bytes)) {
-                        img = Image.FromStream(ms);
-                    }
+                    // GDI+ reads from the stream for as long as the image lives, so it is left open.
+                    var ms = new MemoryStream(bytes);
+                    img = Image.FromStream(ms);
                     return img;
                 }
                 catch (Exception)
@@ -100,9 +104,9 @@ namespace BelveLia.Utils
                 {
                     Image img;
                     byte[] bytes = Convert.FromBase64String(user.Avatar);
-                    using (var ms = new MemoryStream(bytes)) {
-                        img = Image.FromStream(ms);
-                    }
+                    // GDI+ reads from the stream for as long as the image lives, so it is left open.
+                    var ms = new MemoryStream(bytes);
+                    img = Image.FromStream(ms);
                     return img;
                 }
                 catch (Exception)
