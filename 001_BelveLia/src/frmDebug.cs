@@ -71,6 +71,7 @@ namespace BelveLia
 		private void frmDebug_FormClosing( object sender, FormClosingEventArgs e )
 		{
 			IsFormDisplayed = false;
+			_timer.Dispose();
 		}
 
 		private void frmDebug_Load( object sender, EventArgs e )

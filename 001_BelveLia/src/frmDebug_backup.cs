@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using Vanara.PInvoke;
@@ -91,15 +92,15 @@ namespace BelveLia
         private void frmDebug_FormClosing(object sender, FormClosingEventArgs e)
         {
             IsFormDisplayed = false;
+            _timer.Dispose();
         }
 
         private void frmDebug_Load(object sender, EventArgs e)
         {
             IsFormDisplayed = true;
-            // Elapsed fires every second even if the previous handler has not returned. Closing
-            // the form does not stop the timer; the IsFormDisplayed check makes ticks after
-            // closing do nothing.
-            _timer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            // Elapsed fires every second even if the previous handler has not returned, so a tick
+            // that comes while one still runs is skipped. Closing the form disposes the timer.
+            _timer.Elapsed += new ElapsedEventHandler(OnTimedEventUnlessBusy);
             _timer.Interval = (1000 * 1) / 1; // 1x per second
             _timer.Enabled = true;
         }
@@ -107,6 +108,20 @@ namespace BelveLia
         #endregion
 
         #region "_sotProcessName process detection UDP"
+
+        private void OnTimedEventUnlessBusy(Object source, ElapsedEventArgs e)
+        {
+            if (!Monitor.TryEnter(_timer))
+                return;
+            try
+            {
+                OnTimedEvent(source, e);
+            }
+            finally
+            {
+                Monitor.Exit(_timer);
+            }
+        }
 
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
@@ -183,11 +198,10 @@ namespace BelveLia
                         }
                         else
                         {
-                            // Finds a port that jumps by more than one from the previous port. The
-                            // last port is never tested. For example, [50000, 50001, 50005, 50006]
-                            // gives only 50005 to verify. A gap at index 1 queues both 50000 and
-                            // 50001.
-                            for (int i = 1; i < PortsToIgnored.Count - 1; i++)
+                            // Finds a port that jumps by more than one from the previous port, up
+                            // to the last port. For example, [50000, 50001, 50005, 50006] gives
+                            // only 50005 to verify. A gap at index 1 queues both 50000 and 50001.
+                            for (int i = 1; i < PortsToIgnored.Count; i++)
                             {
                                 if (PortsToIgnored[i] - port > 1)
                                 {
