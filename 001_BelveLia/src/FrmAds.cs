@@ -84,6 +84,14 @@ namespace BelveLia
 
                 // ShowDialog returns only when the dialog closes, so the flag clears only then.
                 IsDisplayed = false;
+
+                // The next showing counts down from ten again, its title bar hiding the close and
+                // minimise buttons when it loads.
+                _countdown = 10;
+                InitFormLang();
+                lblClosable.Show();
+                titleBar.Closable = Forms.Components.BoolEnum.False;
+                titleBar.Minimizable = Forms.Components.BoolEnum.False;
             }
             else
             {
@@ -94,7 +102,8 @@ namespace BelveLia
         private void FrmAds_Load(object sender, EventArgs e)
         {
             // System.Timers.Timer raises Elapsed on a thread-pool thread, so every control change
-            // goes through BeginInvoke.
+            // goes through BeginInvoke. Load runs at each showing, so the handler is attached once.
+            _timer.Elapsed -= OnTimedEvent;
             _timer.Elapsed += OnTimedEvent;
             _timer.Interval = 1000; // Intervalle d'une seconde
             _timer.Enabled = true;
@@ -134,6 +143,8 @@ namespace BelveLia
             {
                 components.Dispose();
             }
+            if (disposing)
+                _timer.Dispose();
             base.Dispose(disposing);
         }
 

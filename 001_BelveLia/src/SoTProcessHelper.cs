@@ -12,8 +12,10 @@ namespace BelveLia
         public static Process GetSotProcess()
         {
             // Returns null when the process is not running or when more than one instance exists.
-            if(Process.GetProcessesByName(_sotProcessName).Length == 1)
-                return Process.GetProcessesByName(_sotProcessName)[0];
+            // One lookup, so a process that exits in between cannot leave an empty array.
+            Process[] processes = Process.GetProcessesByName(_sotProcessName);
+            if(processes.Length == 1)
+                return processes[0];
             else
                 return null;
         }

@@ -231,6 +231,7 @@ namespace BelveLia
             // is left unchanged.
             FrmRegisterNewAccount frmRegister = new FrmRegisterNewAccount(this.ApplicationPreferences);
             frmRegister.ShowDialog();
+            frmRegister.Dispose();
         }
     }
 }

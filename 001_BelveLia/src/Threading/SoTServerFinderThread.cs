@@ -366,8 +366,10 @@ namespace BelveLia.Threading
         /// </summary>
         private Process GetSeaOfThievesProcess()
         {
-            if (Process.GetProcessesByName(_sotProcessName).Length == 1)
-                return Process.GetProcessesByName(_sotProcessName)[0];
+            // One lookup, so a process that exits in between cannot leave an empty array.
+            Process[] processes = Process.GetProcessesByName(_sotProcessName);
+            if (processes.Length == 1)
+                return processes[0];
             return null;
         }
 

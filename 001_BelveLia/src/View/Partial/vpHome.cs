@@ -247,12 +247,14 @@ namespace BelveLia.View.Partial
         {
             FrmUpgradeNotReady frmUpgradeNotReady = new FrmUpgradeNotReady(ApplicationPreferences, BelveLiaCurrentUser, "legendary");
             frmUpgradeNotReady.ShowDialog();
+            frmUpgradeNotReady.Dispose();
         }
 
         private void btnSupporterUpgrade_Click(object sender, EventArgs e)
         {
             FrmUpgradeNotReady frmUpgradeNotReady = new FrmUpgradeNotReady(ApplicationPreferences, BelveLiaCurrentUser, "supporter");
             frmUpgradeNotReady.ShowDialog();
+            frmUpgradeNotReady.Dispose();
         }
 
         private void btnLogoutXbox_Click(object sender, EventArgs e)
