@@ -204,34 +204,20 @@ namespace BelveLia.View.Partial
                         }
                         else
                         {
-                            // Private tabs are queued on the panel once it has a handle, and
-                            // added at once before (from the constructor). The Tabs entry above
-                            // is added at once, so a repeat call in the same pass only updates
-                            // the count.
-                            Action addPrivateTab = new Action(() =>
-                            {
-                                btn.IsClosable = true;
-                                this.pnlTab.Controls.Add(btn);
-                                // The designer adds btnAdd and pnlActive first, so index 2 comes
-                                // right after them. Docking later, private tabs line up to the
-                                // right of the public ones.
-                                this.pnlTab.Controls.SetChildIndex(btn, 2);
-                                pnlTab.HorizontalScroll.Maximum += btn.Width;
-                            });
-                            if (pnlTab.IsHandleCreated)
-                                pnlTab.BeginInvoke(addPrivateTab);
-                            else
-                                addPrivateTab();
+                            btn.IsClosable = true;
+                            this.pnlTab.Controls.Add(btn);
+                            // The designer adds btnAdd and pnlActive first, so index 2 comes
+                            // right after them. Docking later, private tabs line up to the
+                            // right of the public ones.
+                            this.pnlTab.Controls.SetChildIndex(btn, 2);
+                            pnlTab.HorizontalScroll.Maximum += btn.Width;
                         }
                     }
                     else
                     {
                         TabButton btn = Tabs[item.LobbyUid];
                         btn.UserCount = item.Count;
-                        btn.BeginInvoke(new Action(() =>
-                        {
-                            btn.Details = String.Format(Translator.GetTranslation("vpBelveLia.NumberOfOnlinePlayers", ApplicationPreferences.Language), btn.UserCount);
-                        }));
+                        btn.Details = String.Format(Translator.GetTranslation("vpBelveLia.NumberOfOnlinePlayers", ApplicationPreferences.Language), btn.UserCount);
                     }
                 }
             }
