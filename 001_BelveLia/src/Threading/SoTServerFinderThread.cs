@@ -20,7 +20,6 @@ namespace BelveLia.Threading
     /// </summary>
     public class SoTServerFinderThread : BaseThread, INotifyPropertyChanged
     {
-        private static readonly string _sotProcessName = "SoTGame";
 
         private SoTStateEnum _sotGameStatus;
         private AppPreferences ApplicationPreferences { get; set; }
@@ -55,7 +54,7 @@ namespace BelveLia.Threading
             {
                 try
                 {
-                    SotGame = GetSeaOfThievesProcess();
+                    SotGame = SoTProcessHelper.GetSotProcess();
                     if (SotGame == null)
                     {
                         LocalUdpPortMainMenu = null;
@@ -358,19 +357,6 @@ namespace BelveLia.Threading
                 }
             }
             return results;
-        }
-
-        /// <summary>
-        /// Returns null when zero or several processes have this name, which the loop treats as
-        /// Closed.
-        /// </summary>
-        private Process GetSeaOfThievesProcess()
-        {
-            // One lookup, so a process that exits in between cannot leave an empty array.
-            Process[] processes = Process.GetProcessesByName(_sotProcessName);
-            if (processes.Length == 1)
-                return processes[0];
-            return null;
         }
 
         /// <summary>

@@ -22,7 +22,6 @@ namespace BelveLia.Threading
 
         private SoTStateEnum _sotGameStatus;
         public SoTStateEnum SoTGameStatus { get { return _sotGameStatus; } set { SetPropertyField("SoTGameStatus", ref _sotGameStatus, value); } }
-        private static String _sotProcessName = "SoTGame";
         /// <summary>
         /// Recorded in the one-port state and kept across later passes; it is cleared only when the
         /// game or all its ports disappear.
@@ -43,7 +42,7 @@ namespace BelveLia.Threading
             {
                 try
                 {
-                    var sotProcess = GetSeaOfThievesProcess();
+                    var sotProcess = SoTProcessHelper.GetSotProcess();
                     if (sotProcess == null)
                     {
                         LocalUdpPortMainMenu = null;
@@ -169,15 +168,6 @@ namespace BelveLia.Threading
             }
         }
 
-        private Process GetSeaOfThievesProcess()
-        {
-            // Zero or several matching processes both count as not running.
-            if (Process.GetProcessesByName(_sotProcessName).Length == 1)
-            {
-                return Process.GetProcessesByName(_sotProcessName)[0];
-            }
-            return null;
-        }
         /// <summary>
         /// Returns "address:port" of the other side of the first UDP packet using the given local
         /// port, or "" on timeout, a non-UDP packet, an unrelated packet or any error.
