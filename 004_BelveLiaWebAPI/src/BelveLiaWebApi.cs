@@ -82,8 +82,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -114,8 +113,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    PasswordResetResponse c = JsonConvert.DeserializeObject<PasswordResetResponse>(apiResponse);
-                    return c;
+                    return JsonConvert.DeserializeObject<PasswordResetResponse>(apiResponse);
                 }
                 else
                 {
@@ -150,8 +148,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse l = JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -186,8 +183,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse l = JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -222,8 +218,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse l = JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -236,7 +231,7 @@ namespace BelveLia.WebAPI
         {
             string baseUrl = String.Format(API_BASE_URL, prefs.Language.GetAbbreviation());
             // Passwords and log-in tokens go over HTTPS whatever UseHttps says.
-                string apiUrl = "users/login/byToken";
+            string apiUrl = "users/login/byToken";
 
             HttpClientHandler handler = new HttpClientHandler();
             handler.SslProtocols = System.Security.Authentication.SslProtocols.Tls12;
@@ -258,8 +253,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse l = JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<LoginResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -292,8 +286,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    LobbiesResponse l = JsonConvert.DeserializeObject<LobbiesResponse>(apiResponse);
-                    return l;
+                    return JsonConvert.DeserializeObject<LobbiesResponse>(apiResponse);
                 }
                 else
                 {
@@ -326,8 +319,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    PersistentPrivateLobbiesResponse l = JsonConvert.DeserializeObject<PersistentPrivateLobbiesResponse>(apiResponse);
-                    return l;
+                    return JsonConvert.DeserializeObject<PersistentPrivateLobbiesResponse>(apiResponse);
                 }
                 else
                 {
@@ -360,8 +352,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -396,8 +387,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LobbyResponse l = JsonConvert.DeserializeObject<LobbyResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<LobbyResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -427,8 +417,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    WhoIsOnlineResponse l = JsonConvert.DeserializeObject<WhoIsOnlineResponse>(apiResponse);
-                    return l;
+                    return JsonConvert.DeserializeObject<WhoIsOnlineResponse>(apiResponse);
                 }
                 else
                 {
@@ -461,8 +450,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -495,8 +483,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -529,8 +516,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -563,8 +549,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    BaseResponse b = JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
-                    return b;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse);
                 }
                 else
                 {
@@ -599,8 +584,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    CreatePrivateLobbyResponse l = JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -633,8 +617,7 @@ namespace BelveLia.WebAPI
                 if (httpResponse.IsSuccessStatusCode)
                 {
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
-                    GetPrivateLobbyUidResponse l = JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(apiResponse);
-                    return l;
+                    return JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(apiResponse);
                 }
                 else
                 {
@@ -669,8 +652,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    CreatePrivateLobbyResponse l = JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -705,8 +687,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    GetPrivateLobbyUidResponse l = JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(apiResponse, settings);
                 }
                 else
                 {
@@ -741,8 +722,7 @@ namespace BelveLia.WebAPI
                     var apiResponse = httpResponse.Content.ReadAsStringAsync().Result;
                     JsonSerializerSettings settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    BaseResponse l = JsonConvert.DeserializeObject<BaseResponse>(apiResponse, settings);
-                    return l;
+                    return JsonConvert.DeserializeObject<BaseResponse>(apiResponse, settings);
                 }
                 else
                 {

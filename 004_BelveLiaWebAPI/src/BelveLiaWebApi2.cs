@@ -106,8 +106,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     // A success status with an empty body makes DeserializeObject return null, so
                     // a null result can also mean 2xx with no content.
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -151,8 +150,7 @@ namespace BelveLia.WebAPI
                     // example "Online", as well as numbers. Without it, a name in the JSON would
                     // make deserialization throw.
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse result = JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -190,8 +188,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse result = JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -228,8 +225,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse result = JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -266,8 +262,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LoginResponse result = JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<LoginResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -303,8 +298,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    LobbiesResponse result = JsonConvert.DeserializeObject<LobbiesResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<LobbiesResponse>(jsonResponse);
                 }
                 else
                 {
@@ -339,8 +333,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -378,8 +371,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    LobbyResponse result = JsonConvert.DeserializeObject<LobbyResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<LobbyResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -415,8 +407,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    WhoIsOnlineResponse result = JsonConvert.DeserializeObject<WhoIsOnlineResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<WhoIsOnlineResponse>(jsonResponse);
                 }
                 else
                 {
@@ -451,8 +442,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -487,8 +477,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -524,8 +513,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -560,8 +548,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse);
                 }
                 else
                 {
@@ -598,8 +585,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    CreatePrivateLobbyResponse result = JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -636,8 +622,7 @@ namespace BelveLia.WebAPI
                 if (response.IsSuccessStatusCode)
                 {
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
-                    GetPrivateLobbyUidResponse result = JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(jsonResponse);
-                    return result;
+                    return JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(jsonResponse);
                 }
                 else
                 {
@@ -677,8 +662,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    CreatePrivateLobbyResponse result = JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<CreatePrivateLobbyResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -717,8 +701,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    GetPrivateLobbyUidResponse result = JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<GetPrivateLobbyUidResponse>(jsonResponse, settings);
                 }
                 else
                 {
@@ -756,8 +739,7 @@ namespace BelveLia.WebAPI
                     string jsonResponse = response.Content.ReadAsStringAsync().Result;
                     var settings = new JsonSerializerSettings();
                     settings.Converters.Add(new StringEnumConverter());
-                    BaseResponse result = JsonConvert.DeserializeObject<BaseResponse>(jsonResponse, settings);
-                    return result;
+                    return JsonConvert.DeserializeObject<BaseResponse>(jsonResponse, settings);
                 }
                 else
                 {
