@@ -278,7 +278,7 @@ namespace BelveLia.Stubs.LobbyService
                     LobbyType = p.LobbyType,
                     PublicOwnerId = owner.User.PublicId,
                     OwnerName = owner.User.DisplayName,
-                    LogoBase64 = p.Logo,
+                    Logo = p.Logo,
                     MaxUsers = owner.User.Plan == BelveLiaPlanEnum.Free ? FreePlanLobbySize : 0
                 };
             }

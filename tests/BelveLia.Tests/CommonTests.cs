@@ -44,7 +44,7 @@ namespace BelveLia.Tests
 
             Image logo = JsonConvert.DeserializeObject<PrivateLobby>("{\"logo\":\"\"}").Logo;
             Assert.NotNull(logo);
-            Assert.Equal(logo.Size, JsonConvert.DeserializeObject<LobbyInfo>("{\"logo\":null}").LogoBase64.Size);
+            Assert.Equal(logo.Size, JsonConvert.DeserializeObject<LobbyInfo>("{\"logo\":null}").Logo.Size);
         }
 
         private class Marked

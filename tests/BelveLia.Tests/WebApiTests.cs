@@ -192,7 +192,7 @@ namespace BelveLia.Tests
             _service.Server.SetPlan(owner.UserUid, BelveLiaPlanEnum.Supporter);
             Assert.True(BelveLiaWebApi.ChangePrivateLobbyImage(_service.Prefs, image).IsSuccess);
             listed = BelveLiaWebApi.GetLobbies(_service.Prefs, new LobbiesRequest { PrivateLobbies = new List<string> { lobby.LobbyUid } }).Lobbies;
-            Assert.Equal(new Size(64, 64), listed.Single(l => l.LobbyUid == lobby.LobbyUid).LogoBase64.Size);
+            Assert.Equal(new Size(64, 64), listed.Single(l => l.LobbyUid == lobby.LobbyUid).Logo.Size);
         }
     }
 }

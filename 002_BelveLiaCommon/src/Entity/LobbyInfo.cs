@@ -65,7 +65,7 @@ namespace BelveLia.Common.Entity
         /// </summary>
         [JsonProperty("logo")]
         [JsonConverter(typeof(BelveLia.Common.JsonConverters.ImageConverter))]
-        public Image LogoBase64 { get; set; }
+        public Image Logo { get; set; }
 
         /// <summary>
         /// The expiration

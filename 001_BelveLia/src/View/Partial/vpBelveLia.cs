@@ -281,7 +281,7 @@ namespace BelveLia.View.Partial
                 this.LobbiesThread.Reset();
 
                 this.BelveLiaCurrentUser.Lobby = this.LobbiesThread.Lobbies.Find(x => x.LobbyUid == btn.Tag.ToString());
-                this.pctLobbyLogo.BackgroundImage = this.BelveLiaCurrentUser.Lobby.LogoBase64;
+                this.pctLobbyLogo.BackgroundImage = this.BelveLiaCurrentUser.Lobby.Logo;
                 this.lblTypeValue.Text = this.BelveLiaCurrentUser.Lobby.LobbyType;
                 // Shown when the lobby has no owner name.
                 String by = "BelveLia";
