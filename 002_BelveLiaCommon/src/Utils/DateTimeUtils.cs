@@ -17,10 +17,10 @@ namespace BelveLia.Common.Utils
             return dtDateTime;
         }
 
-        public static DateTime PhpTimeStampToDateTime(int unixTimeStamp)
+        public static DateTime PhpTimeStampToDateTime(int secondsFromNow)
         {
             DateTime dtDateTime = System.DateTime.Now;
-            dtDateTime = dtDateTime.AddSeconds(unixTimeStamp).ToLocalTime();
+            dtDateTime = dtDateTime.AddSeconds(secondsFromNow).ToLocalTime();
             return dtDateTime;
         }
     }
