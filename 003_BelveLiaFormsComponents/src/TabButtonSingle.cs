@@ -34,21 +34,21 @@ namespace BelveLia.Forms.Components
             // The label and panel cover the whole surface, so their mouse events are forwarded
             // here to keep the hover and press colours working. Only two levels of children are
             // wired.
-            foreach(var child in this.Controls)
+            foreach(Control child in this.Controls)
             {
-                ((Control)child).MouseEnter += new EventHandler((s, e) => TabButton_MouseEnter(s, e));
-                ((Control)child).MouseLeave += new EventHandler((s, e) => OnMouseLeave(e));
-                ((Control)child).MouseDown += new MouseEventHandler((s, e) => OnMouseDown(e));
-                ((Control)child).MouseUp += new MouseEventHandler((s, e) => OnMouseUp(e));
+                child.MouseEnter += new EventHandler((s, e) => TabButton_MouseEnter(s, e));
+                child.MouseLeave += new EventHandler((s, e) => OnMouseLeave(e));
+                child.MouseDown += new MouseEventHandler((s, e) => OnMouseDown(e));
+                child.MouseUp += new MouseEventHandler((s, e) => OnMouseUp(e));
 
-                if (((Control)child).HasChildren)
+                if (child.HasChildren)
                 {
-                    foreach(var child2 in ((Control)child).Controls)
+                    foreach(Control child2 in child.Controls)
                     {
-                        ((Control)child2).MouseEnter += new EventHandler((s, e) => TabButton_MouseEnter(s, e));
-                        ((Control)child2).MouseLeave += new EventHandler((s, e) => OnMouseLeave(e));
-                        ((Control)child2).MouseDown += new MouseEventHandler((s, e) => OnMouseDown(e));
-                        ((Control)child2).MouseUp += new MouseEventHandler((s, e) => OnMouseUp(e));
+                        child2.MouseEnter += new EventHandler((s, e) => TabButton_MouseEnter(s, e));
+                        child2.MouseLeave += new EventHandler((s, e) => OnMouseLeave(e));
+                        child2.MouseDown += new MouseEventHandler((s, e) => OnMouseDown(e));
+                        child2.MouseUp += new MouseEventHandler((s, e) => OnMouseUp(e));
                     }
                 }
             }
