@@ -66,7 +66,7 @@ namespace BelveLia.Forms.Components
 
         public string Details
         {
-            get { return lblDetail  .Text; }
+            get { return lblDetail.Text; }
             set { lblDetail.Text = value; }
         }
 
@@ -95,7 +95,7 @@ namespace BelveLia.Forms.Components
             set
             {
                 if (value < 0) value = 0;
-                this.SetPropertyField<int>("UserCount", ref _userCount, value); 
+                this.SetPropertyField("UserCount", ref _userCount, value);
             }
         }
         
@@ -118,8 +118,8 @@ namespace BelveLia.Forms.Components
             {
                 _isClosable = value;
                 btnCloseTab.Visible = _isClosable;
-                int t = _isClosable ? 20 : 0;
-                lblTitle.Padding = new Padding(0, 0, t, 0);
+                int rightPadding = _isClosable ? 20 : 0;
+                lblTitle.Padding = new Padding(0, 0, rightPadding, 0);
             }
         }
         #endregion
@@ -130,8 +130,8 @@ namespace BelveLia.Forms.Components
             InitializeComponent();
 
             btnCloseTab.Visible = false;
-            lblTitle   .ForeColor = _fontColor;
-            lblDetail  .ForeColor = _fontColor;
+            lblTitle.ForeColor = _fontColor;
+            lblDetail.ForeColor = _fontColor;
 
             // Hooks children and grandchildren so the pointer over a label still counts as over
             // the button; deeper controls are not hooked. The close button is skipped so it keeps
