@@ -30,7 +30,7 @@ namespace BelveLia.Forms.Components
         {
             pnlText = new DoubleBufferedPanel();
             lblPlaystylePreference = new System.Windows.Forms.Label();
-            lblColHeaderUsername = new System.Windows.Forms.Label();
+            lblUsername = new System.Windows.Forms.Label();
             pnlIcon = new DoubleBufferedPanel();
             pctAccountIcon = new System.Windows.Forms.PictureBox();
             pnlText.SuspendLayout();
@@ -42,7 +42,7 @@ namespace BelveLia.Forms.Components
             // 
             pnlText.AutoSize = true;
             pnlText.Controls.Add(lblPlaystylePreference);
-            pnlText.Controls.Add(lblColHeaderUsername);
+            pnlText.Controls.Add(lblUsername);
             pnlText.Dock = System.Windows.Forms.DockStyle.Fill;
             pnlText.Location = new System.Drawing.Point(40, 0);
             pnlText.MaximumSize = new System.Drawing.Size(180, 40);
@@ -62,16 +62,16 @@ namespace BelveLia.Forms.Components
             lblPlaystylePreference.TabIndex = 1;
             lblPlaystylePreference.Text = "lblPlaystylePreference";
             // 
-            // lblColHeaderUsername
+            // lblUsername
             // 
-            lblColHeaderUsername.AutoSize = true;
-            lblColHeaderUsername.Font = new System.Drawing.Font("Century Gothic", 9.75F);
-            lblColHeaderUsername.ForeColor = System.Drawing.Color.White;
-            lblColHeaderUsername.Location = new System.Drawing.Point(0, 0);
-            lblColHeaderUsername.Name = "lblColHeaderUsername";
-            lblColHeaderUsername.Size = new System.Drawing.Size(156, 17);
-            lblColHeaderUsername.TabIndex = 0;
-            lblColHeaderUsername.Text = "lblColHeaderUsername";
+            lblUsername.AutoSize = true;
+            lblUsername.Font = new System.Drawing.Font("Century Gothic", 9.75F);
+            lblUsername.ForeColor = System.Drawing.Color.White;
+            lblUsername.Location = new System.Drawing.Point(0, 0);
+            lblUsername.Name = "lblUsername";
+            lblUsername.Size = new System.Drawing.Size(156, 17);
+            lblUsername.TabIndex = 0;
+            lblUsername.Text = "lblUsername";
             // 
             // pnlIcon
             // 
@@ -121,7 +121,7 @@ namespace BelveLia.Forms.Components
         private DoubleBufferedPanel pnlIcon;
         private System.Windows.Forms.PictureBox pctAccountIcon;
         private DoubleBufferedPanel pnlText;
-        private System.Windows.Forms.Label lblColHeaderUsername;
+        private System.Windows.Forms.Label lblUsername;
         private System.Windows.Forms.Label lblPlaystylePreference;
     }
 }

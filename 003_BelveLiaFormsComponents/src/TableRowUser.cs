@@ -32,7 +32,7 @@ namespace BelveLia.Forms.Components
             set
             {
                 _color = value;
-                lblColHeaderUsername.ForeColor = _color;
+                lblUsername.ForeColor = _color;
                 lblPlaystylePreference.ForeColor = _color;
             }
         }
@@ -51,11 +51,11 @@ namespace BelveLia.Forms.Components
         {
             get 
             { 
-                return lblColHeaderUsername.Text; 
+                return lblUsername.Text; 
             }
             set 
             {
-                lblColHeaderUsername.Text = value;
+                lblUsername.Text = value;
             }
         }
         /// <summary>

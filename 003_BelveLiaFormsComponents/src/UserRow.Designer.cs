@@ -33,7 +33,7 @@ namespace BelveLia.Forms.Components
             pctReady = new System.Windows.Forms.PictureBox();
             doubleBufferedPanel3 = new DoubleBufferedPanel();
             lblActivity = new System.Windows.Forms.Label();
-            lblColHeaderUsername = new System.Windows.Forms.Label();
+            lblUsername = new System.Windows.Forms.Label();
             doubleBufferedPanel2 = new DoubleBufferedPanel();
             pctAccountIcon = new System.Windows.Forms.PictureBox();
             pnlHeader.SuspendLayout();
@@ -77,7 +77,7 @@ namespace BelveLia.Forms.Components
             // doubleBufferedPanel3
             // 
             doubleBufferedPanel3.Controls.Add(lblActivity);
-            doubleBufferedPanel3.Controls.Add(lblColHeaderUsername);
+            doubleBufferedPanel3.Controls.Add(lblUsername);
             doubleBufferedPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             doubleBufferedPanel3.Location = new System.Drawing.Point(40, 0);
             doubleBufferedPanel3.Name = "doubleBufferedPanel3";
@@ -96,17 +96,17 @@ namespace BelveLia.Forms.Components
             lblActivity.Text = "lblActivity";
             lblActivity.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lblColHeaderUsername
+            // lblUsername
             // 
-            lblColHeaderUsername.AutoEllipsis = true;
-            lblColHeaderUsername.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            lblColHeaderUsername.ForeColor = System.Drawing.Color.White;
-            lblColHeaderUsername.Location = new System.Drawing.Point(3, 0);
-            lblColHeaderUsername.Name = "lblColHeaderUsername";
-            lblColHeaderUsername.Size = new System.Drawing.Size(207, 21);
-            lblColHeaderUsername.TabIndex = 4;
-            lblColHeaderUsername.Text = "lblColHeaderUsername";
-            lblColHeaderUsername.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lblUsername.AutoEllipsis = true;
+            lblUsername.Font = new System.Drawing.Font("Century Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblUsername.ForeColor = System.Drawing.Color.White;
+            lblUsername.Location = new System.Drawing.Point(3, 0);
+            lblUsername.Name = "lblUsername";
+            lblUsername.Size = new System.Drawing.Size(207, 21);
+            lblUsername.TabIndex = 4;
+            lblUsername.Text = "lblUsername";
+            lblUsername.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // doubleBufferedPanel2
             // 
@@ -148,7 +148,7 @@ namespace BelveLia.Forms.Components
 
         private DoubleBufferedPanel pnlHeader;
         private DoubleBufferedPanel doubleBufferedPanel3;
-        private System.Windows.Forms.Label lblColHeaderUsername;
+        private System.Windows.Forms.Label lblUsername;
         private DoubleBufferedPanel doubleBufferedPanel2;
         private System.Windows.Forms.PictureBox pctAccountIcon;
         private System.Windows.Forms.Label lblActivity;

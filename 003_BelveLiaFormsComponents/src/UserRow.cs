@@ -39,7 +39,7 @@ namespace BelveLia.Forms.Components
             set
             {
                 _color = value;
-                lblColHeaderUsername.ForeColor = _color;
+                lblUsername.ForeColor = _color;
                 lblActivity.ForeColor = _color;
             }
         }
@@ -58,11 +58,11 @@ namespace BelveLia.Forms.Components
         {
             get
             {
-                return lblColHeaderUsername.Text;
+                return lblUsername.Text;
             }
             set
             {
-                lblColHeaderUsername.Text = value;
+                lblUsername.Text = value;
             }
         }
         public string RowActivity
