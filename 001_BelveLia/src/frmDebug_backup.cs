@@ -227,9 +227,9 @@ namespace BelveLia
                         // take 900 ms, close to the one-second tick.
                         while (localPortWithValidRemoteEndpoints.Count < 1)
                         {
-                            var rmEp = GetLocalAndRemoteEndpoints(potentialUdpConn);
+                            var endpoints = GetLocalAndRemoteEndpoints(potentialUdpConn);
 
-                            localPortWithValidRemoteEndpoints = rmEp.Where(x => x.RemoteEndpoint != null).ToList().Select(x => x.LocalPort).ToList();
+                            localPortWithValidRemoteEndpoints = endpoints.Where(x => x.RemoteEndpoint != null).Select(x => x.LocalPort).ToList();
                             nbTry++;
                             if(nbTry == 3)
                             {
@@ -283,12 +283,12 @@ namespace BelveLia
                         // only when the candidate count moves away from one.
                         if (LocalEndpoint == null)
                         {
-                            var rmEp = GetLocalAndRemoteEndpoints(potentialUdpConnections);
-                            var tcpConn = rmEp.FirstOrDefault(x => x.RemoteEndpoint != null);
-                            if (tcpConn != null)
+                            var endpoints = GetLocalAndRemoteEndpoints(potentialUdpConnections);
+                            var valid = endpoints.FirstOrDefault(x => x.RemoteEndpoint != null);
+                            if (valid != null)
                             {
-                                LocalEndpoint = tcpConn.LocalEndpoint;
-                                RemoteSoTServerEndpoint = tcpConn.RemoteEndpoint;
+                                LocalEndpoint = valid.LocalEndpoint;
+                                RemoteSoTServerEndpoint = valid.RemoteEndpoint;
                             }
                             else
                             {
@@ -380,7 +380,7 @@ namespace BelveLia
 
             // Only IPv4 addresses are used, because FindRemoteEndpoint reads IPv4 headers. Each
             // connection is sniffed once per local address.
-            var hostIps = Dns.GetHostEntry(Dns.GetHostName()).AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork).AsEnumerable();
+            var hostIps = Dns.GetHostEntry(Dns.GetHostName()).AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork);
 
             var ip = string.Empty;
             foreach (var potentialUdpConnection in potentialUdpConnections)

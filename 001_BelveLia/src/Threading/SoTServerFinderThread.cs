@@ -83,7 +83,7 @@ namespace BelveLia.Threading
                         // Counts the entries per local port. A port listed more than once is taken
                         // as the main-menu port, and ports listed once are candidates for the
                         // session port.
-                        List<PortCount> PorstCountGrouped = UdpConnections.GroupBy(x => x.Local.Port).Select(x => new PortCount
+                        List<PortCount> portCounts = UdpConnections.GroupBy(x => x.Local.Port).Select(x => new PortCount
                         {
                             Port = x.Key,
                             Count = x.Count()
@@ -117,12 +117,12 @@ namespace BelveLia.Threading
                             }
                         }
                         // we found the port lock on main menu
-                        else if (SoTGameStatus == SoTStateEnum.Initializing && IsInitialized && LocalUdpPortMainMenu == null && PorstCountGrouped.Any(x => x.Count > 1))
+                        else if (SoTGameStatus == SoTStateEnum.Initializing && IsInitialized && LocalUdpPortMainMenu == null && portCounts.Any(x => x.Count > 1))
                         {
                             // The first port with several entries becomes the menu port, and every
                             // single-entry port present now is ignored from here on.
-                            LocalUdpPortMainMenu = PorstCountGrouped.First(x => x.Count > 1).Port;
-                            PortsToIgnored = PorstCountGrouped.Where(x => x.Count == 1).Select(x => x.Port).ToList();
+                            LocalUdpPortMainMenu = portCounts.First(x => x.Count > 1).Port;
+                            PortsToIgnored = portCounts.Where(x => x.Count == 1).Select(x => x.Port).ToList();
                             PortsToIgnored.Sort();
 
                             // we could still have detected the remote endpoint first, check if its in the PortsToIgnored
@@ -170,8 +170,8 @@ namespace BelveLia.Threading
                                 // of this pass.
                                 while (localPortWithValidRemoteEndpoints.Count < 1)
                                 {
-                                    var test = GetLocalAndRemoteEndpoints(potentialUdpConnections);
-                                    localPortWithValidRemoteEndpoints = test.Where(x => x.RemoteEndpoint != null).ToList().Select(x => x.LocalPort).ToList();
+                                    var endpoints = GetLocalAndRemoteEndpoints(potentialUdpConnections);
+                                    localPortWithValidRemoteEndpoints = endpoints.Where(x => x.RemoteEndpoint != null).Select(x => x.LocalPort).ToList();
                                     tries++;
                                     if (tries == 3)
                                     {
@@ -194,21 +194,21 @@ namespace BelveLia.Threading
                         {
                             // starting fresh, it seems we're unable to get the main menu port
                             // try some sanity checks
-                            if (PorstCountGrouped.Count == 1 && PorstCountGrouped[0].Count == 2)
+                            if (portCounts.Count == 1 && portCounts[0].Count == 2)
                             {
 
                                 // A single port with exactly two entries is taken as the menu port
                                 // without the warm-up check.
-                                LocalUdpPortMainMenu = PorstCountGrouped[0].Port;
+                                LocalUdpPortMainMenu = portCounts[0].Port;
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
                                 SoTGameStatus = SoTStateEnum.InMainMenu;
                             }
-                            else if (PorstCountGrouped.Count == 2 && PorstCountGrouped.Any(x => x.Count > 1))
+                            else if (portCounts.Count == 2 && portCounts.Any(x => x.Count > 1))
                             {
                                 // With two ports, the one with several entries is the menu port,
                                 // and the other stays a candidate because PortsToIgnored is empty.
-                                LocalUdpPortMainMenu = PorstCountGrouped.First(x => x.Count > 1).Port;
+                                LocalUdpPortMainMenu = portCounts.First(x => x.Count > 1).Port;
                                 LocalEndpoint = null;
                                 RemoteSoTServerEndpoint = null;
                                 SoTGameStatus = SoTStateEnum.InMainMenu;
@@ -278,7 +278,7 @@ namespace BelveLia.Threading
 
         private List<TCPUDPConnection> GetPotentialUdpConnections(List<TCPUDPConnection> udpConnections)
         {
-            var test = new List<TCPUDPConnection>();
+            var potentialUdpConnections = new List<TCPUDPConnection>();
 
             foreach (var udpConnection in udpConnections)
             {
@@ -291,10 +291,10 @@ namespace BelveLia.Threading
                 else
                 {
                     // else add it to our correct list
-                    test.Add(udpConnection);
+                    potentialUdpConnections.Add(udpConnection);
                 }
             }
-            return test;
+            return potentialUdpConnections;
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace BelveLia.Threading
         {
             var results = new List<LocalAndRemoteEndpoint>();
             IEnumerable<IPAddress> ips = Dns.GetHostEntry(Dns.GetHostName())
-                .AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork).AsEnumerable();
+                .AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork);
 
 
             var clientip = string.Empty;
@@ -314,7 +314,7 @@ namespace BelveLia.Threading
             {
                 foreach (IPAddress ip in ips)
                 {
-                    var local_remote = new LocalAndRemoteEndpoint
+                    var localAndRemote = new LocalAndRemoteEndpoint
                     {
                         LocalEndpoint = new IPEndPoint(ip, connection.Local.Port),
                         LocalIp = ip,
@@ -340,9 +340,9 @@ namespace BelveLia.Threading
                         if (port >= 30000 && port < 40000)
                         {
 
-                            local_remote.RemoteIp = IPAddress.Parse(clientip.Substring(0, clientip.IndexOf(":")));
-                            local_remote.RemotePort = int.Parse(clientip.Substring(clientip.IndexOf(":") + 1));
-                            local_remote.RemoteEndpoint = new IPEndPoint(local_remote.RemoteIp, local_remote.RemotePort.Value);
+                            localAndRemote.RemoteIp = IPAddress.Parse(clientip.Substring(0, clientip.IndexOf(":")));
+                            localAndRemote.RemotePort = port;
+                            localAndRemote.RemoteEndpoint = new IPEndPoint(localAndRemote.RemoteIp, localAndRemote.RemotePort.Value);
                         }
                         else
                         {
@@ -353,7 +353,7 @@ namespace BelveLia.Threading
 
                     }
 
-                    results.Add(local_remote);
+                    results.Add(localAndRemote);
                 }
             }
             return results;

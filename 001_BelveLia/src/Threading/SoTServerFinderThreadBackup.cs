@@ -81,7 +81,7 @@ namespace BelveLia.Threading
                         }
                         else if (udps.Count == 2 && LocalUdpPortMainMenu.HasValue)//the main menu udpPort needs to be ignored and the other checked for remote endpoint
                         {
-                            var localIps = Dns.GetHostEntry(Dns.GetHostName()).AddressList.AsEnumerable().Where(al => al.AddressFamily == AddressFamily.InterNetwork);//get all ip addresses you have 
+                            var localIps = Dns.GetHostEntry(Dns.GetHostName()).AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork);//get all ip addresses you have 
                             //make sure local endpoint is still working// perhaps redundant
                             var existingLocalEndPointOpen = LocalEndpoint != null && udps.Any(udpConn => udpConn.Local.Port == LocalEndpoint.Port);
                             // While the found local port is still open nothing is sniffed again
