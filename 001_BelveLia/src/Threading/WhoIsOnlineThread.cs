@@ -104,7 +104,7 @@ namespace BelveLia.Threading
                                 {
                                     if (!onlinePlayersByServer.ContainsKey(whoIsOnLobbyUser.ServerId.Value))
                                         onlinePlayersByServer.Add(whoIsOnLobbyUser.ServerId.Value, new List<BelveLiaPublicUser>());
-                                    onlinePlayersByServer[(int)whoIsOnLobbyUser.ServerId].Add(whoIsOnLobbyUser);
+                                    onlinePlayersByServer[whoIsOnLobbyUser.ServerId.Value].Add(whoIsOnLobbyUser);
 
                                     // Location comes from the first user seen on each server.
                                     // Later users on the same server cannot change it.
@@ -154,15 +154,13 @@ namespace BelveLia.Threading
                             // insertion order.
                             var ordered = onlinePlayersByServer.OrderBy(x => x.Value.Count).ToDictionary(x => x.Key, x => x.Value);
                             List<Control> serverRows = new List<Control>();
-                            // Despite its name, this loop variable holds the server id, not a
-                            // player count.
-                            foreach (int count in ordered.Keys)
+                            foreach (int serverId in ordered.Keys)
                             {
-                                ServerLocationInfo location = serverLocationInfo[count];
+                                ServerLocationInfo location = serverLocationInfo[serverId];
                                 // Example: continent code "EU" and server id 42 give "EU-000042".
                                 // Ids longer than six digits are not cut.
-                                string server = $"{location.ContinentCode}-{count.ToString().PadLeft(6, '0')}";
-                                var playersOnServer = ordered[count];
+                                string server = $"{location.ContinentCode}-{serverId.ToString().PadLeft(6, '0')}";
+                                var playersOnServer = ordered[serverId];
 
                                 Color serverColor = Color.Transparent;
 
