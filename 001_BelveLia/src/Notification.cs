@@ -20,18 +20,18 @@ namespace BelveLia
         /// </summary>
         public static async void UserJoinedYourServer(LanguageEnum lang, string userName)
         {
-            await ShowToastSync(Translator.GetTranslation("APP.Notification.Title", lang), string.Format(Translator.GetTranslation("APP.Notification.UserJoined", lang), userName), ToastAudio.Default);
+            await ShowToastAsync(Translator.GetTranslation("APP.Notification.Title", lang), string.Format(Translator.GetTranslation("APP.Notification.UserJoined", lang), userName), ToastAudio.Default);
         }
 
         public static async void UserLeftYourServer(LanguageEnum lang, string userName)
         {
-            await ShowToastSync(Translator.GetTranslation("APP.Notification.Title", lang), string.Format(Translator.GetTranslation("APP.Notification.UserLeft", lang), userName), ToastAudio.Default);
+            await ShowToastAsync(Translator.GetTranslation("APP.Notification.Title", lang), string.Format(Translator.GetTranslation("APP.Notification.UserLeft", lang), userName), ToastAudio.Default);
         }
 
         /// <summary>
-        /// Returns a Task despite its name. Both callers discard the result string.
+        /// Both callers discard the result string.
         /// </summary>
-        private static async Task<string> ShowToastSync(string titre, string body, ToastAudio sound)
+        private static async Task<string> ShowToastAsync(string titre, string body, ToastAudio sound)
         {
             var request = new ToastRequest()
             {
