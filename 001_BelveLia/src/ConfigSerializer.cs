@@ -34,7 +34,7 @@ public class ConfigSerializer
         if (!File.Exists(path))
             return null;
         var settingsJson = File.ReadAllText(path, Encoding.UTF8);
-        return (AppPreferences)JsonConvert.DeserializeObject(settingsJson, typeof(AppPreferences));
+        return JsonConvert.DeserializeObject<AppPreferences>(settingsJson);
     }
 
     public static void SerializeAutoLogin(AutoLogin autoLogin)
@@ -52,7 +52,7 @@ public class ConfigSerializer
         if (!File.Exists(path))
             return null;
         var loginJson = File.ReadAllText(path, Encoding.UTF8);
-        return (AutoLogin)JsonConvert.DeserializeObject(loginJson, typeof(AutoLogin));
+        return JsonConvert.DeserializeObject<AutoLogin>(loginJson);
     }
 
     public static void SerializePersistentPrivateLobbies(PersistentPrivateLobbies persistentPrivateLobbies)
@@ -71,7 +71,6 @@ public class ConfigSerializer
         if (!File.Exists(path))
             return null;
         var privateLobbiesJson = File.ReadAllText(path, Encoding.UTF8);
-        return (PersistentPrivateLobbies)JsonConvert.DeserializeObject(privateLobbiesJson,
-            typeof(PersistentPrivateLobbies));
+        return JsonConvert.DeserializeObject<PersistentPrivateLobbies>(privateLobbiesJson);
     }
 }

@@ -35,7 +35,7 @@ namespace BelveLia.Threading
                         UserUid = _user.UserUid
                     };
                     // The result is not read; the call itself keeps the session alive.
-                    var result = BelveLiaWebApi.KeepAlive(_prefs, request);
+                    BelveLiaWebApi.KeepAlive(_prefs, request);
                 }
                 catch (Exception e)
                 {

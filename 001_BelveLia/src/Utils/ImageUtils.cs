@@ -66,13 +66,11 @@ namespace BelveLia.Utils
                     return Resources.logo_v2_notext;
                 try
                 {
-                    Image img;
                     // Malformed Base64 throws here and ends in the logo fallback below.
                     byte[] bytes = Convert.FromBase64String(user.BelveLia.AvatarBase64);
                     // GDI+ reads from the stream for as long as the image lives, so it is left open.
                     var ms = new MemoryStream(bytes);
-                    img = Image.FromStream(ms);
-                    return img;
+                    return Image.FromStream(ms);
                 }
                 catch (Exception)
                 {
@@ -102,12 +100,10 @@ namespace BelveLia.Utils
                     return Resources.logo_v2_notext;
                 try
                 {
-                    Image img;
                     byte[] bytes = Convert.FromBase64String(user.Avatar);
                     // GDI+ reads from the stream for as long as the image lives, so it is left open.
                     var ms = new MemoryStream(bytes);
-                    img = Image.FromStream(ms);
-                    return img;
+                    return Image.FromStream(ms);
                 }
                 catch (Exception)
                 {
