@@ -56,8 +56,7 @@ namespace BelveLia
 
 			cmbServerDetectionMethod.Items.Clear();
 
-			foreach ( int v in Enum.GetValues( typeof( ServerDetectionMethodEnum ) ) ) {
-				ServerDetectionMethodEnum method = (ServerDetectionMethodEnum)v;
+			foreach ( ServerDetectionMethodEnum method in Enum.GetValues( typeof( ServerDetectionMethodEnum ) ) ) {
 				cmbServerDetectionMethod.Items.Add( Enum.GetName( typeof( ServerDetectionMethodEnum ), method ) );
 			}
 			// Items are added in value order, so an item's index is the value's position in
@@ -99,7 +98,7 @@ namespace BelveLia
                         bool haveChanged = false;
                         foreach ( var udpConn in ServerFinder.UdpConnections )
 			{
-				if ( !UdpConnections.Any( x => ( ( x.Local.Address.ToString() == udpConn.Local.Address.ToString() && x.Local.Port.ToString() == udpConn.Local.Port.ToString() ) && x.Local.AddressFamily.ToString() == udpConn.Local.AddressFamily.ToString() ) ) )
+				if ( !UdpConnections.Any( x => ( ( x.Local.Address.ToString() == udpConn.Local.Address.ToString() && x.Local.Port == udpConn.Local.Port ) && x.Local.AddressFamily == udpConn.Local.AddressFamily ) ) )
 				{
 					UdpConnections = ServerFinder.UdpConnections;
 					haveChanged = true;
@@ -108,7 +107,7 @@ namespace BelveLia
 			}
                         foreach ( var udpConn in UdpConnections )
 			{
-				if ( !ServerFinder.UdpConnections.Any( x => ( ( x.Local.Address.ToString() == udpConn.Local.Address.ToString() && x.Local.Port.ToString() == udpConn.Local.Port.ToString() ) && x.Local.AddressFamily.ToString() == udpConn.Local.AddressFamily.ToString() ) ) )
+				if ( !ServerFinder.UdpConnections.Any( x => ( ( x.Local.Address.ToString() == udpConn.Local.Address.ToString() && x.Local.Port == udpConn.Local.Port ) && x.Local.AddressFamily == udpConn.Local.AddressFamily ) ) )
 				{
 					UdpConnections = ServerFinder.UdpConnections;
 					haveChanged = true;
@@ -123,7 +122,7 @@ namespace BelveLia
                         if ( old?.Any( x => string.IsNullOrWhiteSpace( x.PortAssignation ) ) == true )
                                 haveChanged = true;
 
-                        if ( haveChanged == true )
+                        if ( haveChanged )
                         {
                                 List<DebugEntity> udpProcesses = new List<DebugEntity>();
                                 foreach ( var udpConn in UdpConnections )

@@ -141,9 +141,8 @@ namespace BelveLia.View.Partial
 
             // Combo index i maps to enum value i. This holds only while the enum's values run 0,
             // 1, 2… in declaration order.
-            foreach (int item in Enum.GetValues(typeof(PlaystylePreferenceEnum)))
+            foreach (PlaystylePreferenceEnum p in Enum.GetValues(typeof(PlaystylePreferenceEnum)))
             {
-                PlaystylePreferenceEnum p = (PlaystylePreferenceEnum)item;
                 this.cmbPlaystyle.Items.Add(p.GetUserPlaystylePreference(this.ApplicationPreferences.Language));
             }
             // The SelectedIndexChanged handler is already wired, so this sends the first playstyle

@@ -100,11 +100,10 @@ namespace BelveLia.View.Partial
             InitFormLang();
 
             // The cast relies on the combo items having been added in Enum.GetValues order, lowest
-            // value first. That makes the index equal to the enum's value (GetHashCode of an enum
-            // is its value). InitFormLang must fill the items first, or this index is out of
-            // range. A change here raises cmbLanguage_SelectedIndexChanged, which saves the
+            // value first. That makes the index equal to the enum's value. InitFormLang must fill
+            // the items first, or this index is out of range. A change here raises cmbLanguage_SelectedIndexChanged, which saves the
             // preferences and translates again.
-            cmbLanguage.SelectedIndex = ApplicationPreferences.Language.GetHashCode();
+            cmbLanguage.SelectedIndex = (int)ApplicationPreferences.Language;
             // If this changes Checked, tglPlaySound_CheckedChanged runs and writes the preferences
             // again.
             tglPlaySound.Checked = (ApplicationPreferences.EnableSound == SwitchEnum.On);
@@ -177,9 +176,9 @@ namespace BelveLia.View.Partial
             // avoid duplicates. Their texts are never refreshed.
             if (cmbLanguage.Items.Count == 0)
             {
-                foreach (LanguageEnum suit in Enum.GetValues(typeof(LanguageEnum)))
+                foreach (LanguageEnum language in Enum.GetValues(typeof(LanguageEnum)))
                 {
-                    cmbLanguage.Items.Add(suit.GetText());
+                    cmbLanguage.Items.Add(language.GetText());
                 }
             }
         }
