@@ -151,19 +151,19 @@ namespace BelveLia
 				if (appLogin != null && appLogin.TokenUid != null && !string.IsNullOrEmpty(appLogin.TokenUid))
 				{
                     /// Request a Login using token uid
-                    var TokenLoginRequest = new TokenLoginRequest()
+                    var tokenLoginRequest = new TokenLoginRequest()
                     {
                         TokenUid = appLogin.TokenUid,
                         TokenScope = Environment.MachineName
                     };
                     /// We try to login using token
                     /// If an error occured while making request, obviously a login didn't happened
-                    LoginResponse TokenLoginResponse = BelveLiaWebApi.TokenLogin(appPreferences, TokenLoginRequest);
+                    LoginResponse tokenLoginResponse = BelveLiaWebApi.TokenLogin(appPreferences, tokenLoginRequest);
                     // A missing response, a failed response and a success without a user all count
                     // as a rejected token.
-                    if(TokenLoginResponse != null && TokenLoginResponse.IsSuccess && TokenLoginResponse.User != null)
+                    if(tokenLoginResponse != null && tokenLoginResponse.IsSuccess && tokenLoginResponse.User != null)
                     {
-                        appUser = TokenLoginResponse.User;
+                        appUser = tokenLoginResponse.User;
                     }
 
                     if(appUser != null)
@@ -232,16 +232,16 @@ namespace BelveLia
 					if (persistentPrivateLobbies.PrivateLobbies.Count > 0)
 					{
 						///  Contact BelveLia WebAPI to revalidate private lobbies
-						PersistentPrivateLobbiesRequest PersistentPrivateLobbiesRequest = new PersistentPrivateLobbiesRequest()
+						PersistentPrivateLobbiesRequest persistentPrivateLobbiesRequest = new PersistentPrivateLobbiesRequest()
 						{
 							PersistentPrivateLobbies = persistentPrivateLobbies.PrivateLobbies.Select(l => l.PrivateHash).ToList()
 						};
-						PersistentPrivateLobbiesResponse PersistentPrivateLobbiesResponse = BelveLiaWebApi.ValidatePrivateLobbies(appPreferences, PersistentPrivateLobbiesRequest);
+						PersistentPrivateLobbiesResponse persistentPrivateLobbiesResponse = BelveLiaWebApi.ValidatePrivateLobbies(appPreferences, persistentPrivateLobbiesRequest);
 						// With no response or a failure the saved list is kept as is. On success,
 						// lobbies the server leaves out are dropped from the file.
-						if (PersistentPrivateLobbiesResponse != null && PersistentPrivateLobbiesResponse.IsSuccess)
+						if (persistentPrivateLobbiesResponse != null && persistentPrivateLobbiesResponse.IsSuccess)
 						{
-							persistentPrivateLobbies.PrivateLobbies = PersistentPrivateLobbiesResponse.ValidPrivateLobbies;
+							persistentPrivateLobbies.PrivateLobbies = persistentPrivateLobbiesResponse.ValidPrivateLobbies;
 							ConfigSerializer.SerializePersistentPrivateLobbies(persistentPrivateLobbies);
 						}
 					}

@@ -105,15 +105,15 @@ namespace BelveLia
 
         private void btnLoginXbox_Click(object sender, EventArgs e)
         {
-            FrmXboxLiveLogin FrmXbox = new FrmXboxLiveLogin(this.ApplicationPreferences.Language);
-            XboxLiveProfile XboxUser = FrmXbox.SignIn();
+            FrmXboxLiveLogin frmXbox = new FrmXboxLiveLogin(this.ApplicationPreferences.Language);
+            XboxLiveProfile xboxUser = frmXbox.SignIn();
 
             XboxLiveLoginRequest apiRequest = new XboxLiveLoginRequest()
             {
-                XboxUid = XboxUser.XboxUid,
-                Gamertag = XboxUser.GamerTag,
-                AvatarUrl = XboxUser.PictureUrlSSL,
-                JsonToken = XboxUser.MicrosoftAccessToken,
+                XboxUid = xboxUser.XboxUid,
+                Gamertag = xboxUser.GamerTag,
+                AvatarUrl = xboxUser.PictureUrlSSL,
+                JsonToken = xboxUser.MicrosoftAccessToken,
                 RefreshDatetime = DateTime.Now
             };
 
