@@ -63,7 +63,7 @@ namespace BelveLia
         private void InitFormLang()
         {
             this.titleBar.Title = Translator.GetTranslation("FrmAds.Title", ApplicationPreferences.Language);
-            this.lblClosable.Text = string.Format(Translator.GetTranslation("FrmAds.lblClosable", ApplicationPreferences.Language), 10);
+            this.lblClosable.Text = string.Format(Translator.GetTranslation("FrmAds.lblClosable", ApplicationPreferences.Language), _countdown);
             lblAdReason.Text = Translator.GetTranslation("FrmAds.lblAdReason", ApplicationPreferences.Language);
         }
 
