@@ -82,10 +82,9 @@ namespace BelveLia
             {
                 this.cmbServerDetectionMethod.Items.Add(Enum.GetName(typeof(ServerDetectionMethodEnum), item));
             }
-            // For an enum, GetHashCode returns its underlying value. The index lines up only if
-            // the enum values run 0, 1, 2... in declaration order, and the change handler relies
-            // on the same mapping.
-            this.cmbServerDetectionMethod.SelectedIndex = ApplicationPreferences.ServerDetectionMethod.GetHashCode();
+            // The index lines up only if the enum values run 0, 1, 2... in declaration order, and
+            // the change handler relies on the same mapping.
+            this.cmbServerDetectionMethod.SelectedIndex = (int)ApplicationPreferences.ServerDetectionMethod;
 
         }
 
@@ -101,7 +100,7 @@ namespace BelveLia
             // Elapsed fires every second even if the previous handler has not returned, so a tick
             // that comes while one still runs is skipped. Closing the form disposes the timer.
             _timer.Elapsed += new ElapsedEventHandler(OnTimedEventUnlessBusy);
-            _timer.Interval = (1000 * 1) / 1; // 1x per second
+            _timer.Interval = 1000; // 1x per second
             _timer.Enabled = true;
         }
 
@@ -382,7 +381,7 @@ namespace BelveLia
             // connection is sniffed once per local address.
             var hostIps = Dns.GetHostEntry(Dns.GetHostName()).AddressList.Where(al => al.AddressFamily == AddressFamily.InterNetwork);
 
-            var ip = string.Empty;
+            var clientip = string.Empty;
             foreach (var potentialUdpConnection in potentialUdpConnections)
             {
                 foreach (var hostIp in hostIps)
@@ -399,27 +398,27 @@ namespace BelveLia
 
                     for (int i = 0; i < 3; i++)
                     {
-                        ip = FindRemoteEndpoint(hostIp, potentialUdpConnection.Local.Port.ToString());
-                        if (!string.IsNullOrEmpty(ip))
+                        clientip = FindRemoteEndpoint(hostIp, potentialUdpConnection.Local.Port.ToString());
+                        if (!string.IsNullOrEmpty(clientip))
                         {
                             break;
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(ip))
+                    if (!string.IsNullOrEmpty(clientip))
                     {
-                        var port = Int32.Parse(ip.Substring(ip.IndexOf(":") + 1));
+                        var port = Int32.Parse(clientip.Substring(clientip.IndexOf(":") + 1));
                         // Only remote ports from 30000 to 39999 are kept. For any other port, no
                         // entry is added for this host address.
                         if (!(port >= 30000 && port < 40000))
                         {
-                            ip = string.Empty;
+                            clientip = string.Empty;
                             continue;
                         }
                         else
                         {
-                            endpoint.RemoteIp = IPAddress.Parse(ip.Substring(0, ip.IndexOf(":")));
-                            endpoint.RemotePort = Int32.Parse(ip.Substring(ip.IndexOf(":") + 1));
+                            endpoint.RemoteIp = IPAddress.Parse(clientip.Substring(0, clientip.IndexOf(":")));
+                            endpoint.RemotePort = port;
 
                             endpoint.RemoteEndpoint = new IPEndPoint(endpoint.RemoteIp, endpoint.RemotePort.Value);
 
@@ -478,7 +477,7 @@ namespace BelveLia
                     byte[] buffer = new byte[1024];
                     // Receive waits at most 100 ms and reads a single packet. If that packet does
                     // not involve the port, the attempt yields an empty string.
-                    socket.ReceiveTimeout = 10 * 10;
+                    socket.ReceiveTimeout = 100;
                     try
                     {
                         socket.Receive(buffer);
