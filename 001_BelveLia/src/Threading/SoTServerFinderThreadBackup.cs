@@ -56,8 +56,7 @@ namespace BelveLia.Threading
                         if (ApplicationPreferences.ServerDetectionMethod == ServerDetectionMethodEnum.NetstatUDPHelper)
                         {
                             // Only IPv4 local bindings are kept; with any other detection method
-                            // the list stays empty and the status becomes
-                            // NO_UDP_PORTS_FOUND_FOR_GAME.
+                            // the list stays empty and the status becomes Starded.
                             udps = NetstatUDPHelper.GetUdpPortsOfPid(sotProcess.Id).Where(x => x.Local.Address.AddressFamily == AddressFamily.InterNetwork).ToList();
                         }
                         if (udps.Count == 0)
@@ -233,8 +232,7 @@ namespace BelveLia.Threading
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            handler?.Invoke(this, e);
+            PropertyChanged?.Invoke(this, e);
         }
 
         protected void SetPropertyField<T>(string propertyName, ref T field, T newValue)
