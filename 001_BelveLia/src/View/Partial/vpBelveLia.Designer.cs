@@ -480,7 +480,7 @@ namespace BelveLia.View.Partial
 
         #endregion
 
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer tmrReadyButton;
         private BelveLia.Forms.Components.DoubleBufferedPanel pnlSeparator;
         private System.Windows.Forms.Panel pnlLobbyHeader;
         private System.Windows.Forms.Panel pnlLobbyOwner;

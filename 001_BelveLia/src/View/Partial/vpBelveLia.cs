@@ -115,10 +115,10 @@ namespace BelveLia.View.Partial
         }
         public void InitTimer()
         {
-            this.timer1 = new System.Windows.Forms.Timer();
-            this.timer1.Tick += new EventHandler(this.timer1_Tick);
-            this.timer1.Interval = 1000; // 1 segundo
-            this.timer1.Start();
+            this.tmrReadyButton = new System.Windows.Forms.Timer();
+            this.tmrReadyButton.Tick += new EventHandler(this.tmrReadyButton_Tick);
+            this.tmrReadyButton.Interval = 1000; // 1 segundo
+            this.tmrReadyButton.Start();
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -384,7 +384,7 @@ namespace BelveLia.View.Partial
         /// Redraws from BelveLiaCurrentUser.Ready each tick, so a change made outside
         /// btnReady_Click shows within a second.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrReadyButton_Tick(object sender, EventArgs e)
         {
             SetBtnReadyText();
         }
