@@ -151,8 +151,6 @@ namespace BelveLia
             if (!string.IsNullOrEmpty(StringValue)){
                 Close();
             }
-
-            return;
         }
 
         protected override void Dispose(bool disposing)
