@@ -101,8 +101,8 @@ namespace BelveLia.View.Partial
 
             // The cast relies on the combo items having been added in Enum.GetValues order, lowest
             // value first. That makes the index equal to the enum's value. InitFormLang must fill
-            // the items first, or this index is out of range. A change here raises cmbLanguage_SelectedIndexChanged, which saves the
-            // preferences and translates again.
+            // the items first, or this index is out of range. A change here raises
+            // cmbLanguage_SelectedIndexChanged, which saves the preferences and translates again.
             cmbLanguage.SelectedIndex = (int)ApplicationPreferences.Language;
             // If this changes Checked, tglPlaySound_CheckedChanged runs and writes the preferences
             // again.
