@@ -71,7 +71,7 @@ namespace BelveLia
         {
             // Only the first call opens the modal dialog. A call made while it is open shows
             // another ad inside the existing one.
-            if (IsDisplayed == false)
+            if (!IsDisplayed)
             {
                 IsDisplayed = true;
                 interstitialAd.ShowInterstitialAd(AdAppId);

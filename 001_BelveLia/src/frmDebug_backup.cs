@@ -162,7 +162,7 @@ namespace BelveLia
                     isInitialized = false;
                     nbTickInit = 0;
                 }
-                else if (isInitialized == false)
+                else if (!isInitialized)
                 {
                     LocalUdpPortMainMenu = null;
                     LocalEndpoint = null;
