@@ -124,7 +124,7 @@ namespace BelveLia.Tests
             {
                 SoTStateEnum Seen() => BelveLiaWebApi.WhoIsOnline(_service.Prefs, "public-world").Users.Single(u => u.PublicId == user.PublicId).GameState;
                 Assert.True(Ui.WaitFor(() => Seen() == SoTStateEnum.Closed, 10));
-                Assert.Equal(Translator.GetTranslation("FrmBelveLia.GameState.Closed"), Ui.Status(window));
+                Assert.True(Ui.WaitFor(() => Ui.Status(window) == Translator.GetTranslation("FrmBelveLia.GameState.Closed"), 3));
                 StartGame("1 60 0");
                 Assert.True(Ui.WaitFor(() => Seen() == SoTStateEnum.Initializing, 10));
                 Assert.True(Ui.WaitFor(() => Ui.Status(window) == Translator.GetTranslation("FrmBelveLia.GameState.Initializing"), 3));
